@@ -13,7 +13,7 @@ namespace GLDotNet
 			// Every wrapper follows this order: the before hook, then loading the entry point on
 			// first use, then the native call, then the after hook. The hook therefore fires even
 			// on the first call, before the function pointer has been loaded.
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GenTransformFeedbacks);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GenTransformFeedbacks);
 			// Pinning the ref argument keeps the GC from moving it while the driver writes ids
 			// through the pointer. The driver writes n ids starting at this address, so a single
 			// variable is only enough when n is 1, unless it is the first element of contiguous
@@ -27,21 +27,21 @@ namespace GLDotNet
 				}
 				this._GenTransformFeedbacks ((Int32)@n, (UInt32 *)p_ids);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GenTransformFeedbacks);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GenTransformFeedbacks);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public bool IsTransformFeedback (UInt32 @id)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.IsTransformFeedback);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.IsTransformFeedback);
 			if (_IsTransformFeedback == null) {
 				this._IsTransformFeedback = (GLNative.IsTransformFeedback)LoadExtensionFunction<GLNative.IsTransformFeedback> ();
 			}
 			// The result is held in a local so the after hook runs before the value is returned.
 			bool retValue;
 			retValue = this._IsTransformFeedback ((UInt32)@id);
-			base.AfterNativeFunctionCall (GLNativeFunctions.IsTransformFeedback);
+			this.AfterNativeFunctionCall (GLNativeFunctions.IsTransformFeedback);
 			return retValue;
 		}
 		/// <summary>
@@ -49,72 +49,72 @@ namespace GLDotNet
 		/// </summary>
 		public void PauseTransformFeedback ()
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.PauseTransformFeedback);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.PauseTransformFeedback);
 			if (_PauseTransformFeedback == null) {
 				this._PauseTransformFeedback = (GLNative.PauseTransformFeedback)LoadExtensionFunction<GLNative.PauseTransformFeedback> ();
 			}
 			this._PauseTransformFeedback ();
-			base.AfterNativeFunctionCall (GLNativeFunctions.PauseTransformFeedback);
+			this.AfterNativeFunctionCall (GLNativeFunctions.PauseTransformFeedback);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ResumeTransformFeedback ()
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ResumeTransformFeedback);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ResumeTransformFeedback);
 			if (_ResumeTransformFeedback == null) {
 				this._ResumeTransformFeedback = (GLNative.ResumeTransformFeedback)LoadExtensionFunction<GLNative.ResumeTransformFeedback> ();
 			}
 			this._ResumeTransformFeedback ();
-			base.AfterNativeFunctionCall (GLNativeFunctions.ResumeTransformFeedback);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ResumeTransformFeedback);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void DrawTransformFeedback (UInt32 @mode, UInt32 @id)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.DrawTransformFeedback);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.DrawTransformFeedback);
 			if (_DrawTransformFeedback == null) {
 				this._DrawTransformFeedback = (GLNative.DrawTransformFeedback)LoadExtensionFunction<GLNative.DrawTransformFeedback> ();
 			}
 			this._DrawTransformFeedback ((UInt32)@mode, (UInt32)@id);
-			base.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedback);
+			this.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedback);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void DrawTransformFeedbackStream (UInt32 @mode, UInt32 @id, UInt32 @stream)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.DrawTransformFeedbackStream);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.DrawTransformFeedbackStream);
 			if (_DrawTransformFeedbackStream == null) {
 				this._DrawTransformFeedbackStream = (GLNative.DrawTransformFeedbackStream)LoadExtensionFunction<GLNative.DrawTransformFeedbackStream> ();
 			}
 			this._DrawTransformFeedbackStream ((UInt32)@mode, (UInt32)@id, (UInt32)@stream);
-			base.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedbackStream);
+			this.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedbackStream);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void BeginQueryIndexed (UInt32 @target, UInt32 @index, UInt32 @id)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.BeginQueryIndexed);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.BeginQueryIndexed);
 			if (_BeginQueryIndexed == null) {
 				this._BeginQueryIndexed = (GLNative.BeginQueryIndexed)LoadExtensionFunction<GLNative.BeginQueryIndexed> ();
 			}
 			this._BeginQueryIndexed ((UInt32)@target, (UInt32)@index, (UInt32)@id);
-			base.AfterNativeFunctionCall (GLNativeFunctions.BeginQueryIndexed);
+			this.AfterNativeFunctionCall (GLNativeFunctions.BeginQueryIndexed);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void EndQueryIndexed (UInt32 @target, UInt32 @index)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.EndQueryIndexed);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.EndQueryIndexed);
 			if (_EndQueryIndexed == null) {
 				this._EndQueryIndexed = (GLNative.EndQueryIndexed)LoadExtensionFunction<GLNative.EndQueryIndexed> ();
 			}
 			this._EndQueryIndexed ((UInt32)@target, (UInt32)@index);
-			base.AfterNativeFunctionCall (GLNativeFunctions.EndQueryIndexed);
+			this.AfterNativeFunctionCall (GLNativeFunctions.EndQueryIndexed);
 		}
 		/// <summary>
 		/// The driver writes as many values into params as pname calls for, so the array must be at
@@ -122,7 +122,7 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GetQueryIndexed (UInt32 @target, UInt32 @index, UInt32 @pname, [Out] Int32 [] @params)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GetQueryIndexediv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GetQueryIndexediv);
 			// Pinning a null or zero-length array gives a null pointer rather than an exception.
 			// The driver then receives no storage to write into.
 			fixed (int* p_params = @params) {
@@ -131,19 +131,19 @@ namespace GLDotNet
 				}
 				this._GetQueryIndexediv ((UInt32)@target, (UInt32)@index, (UInt32)@pname, (Int32 *)p_params);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GetQueryIndexediv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GetQueryIndexediv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ReleaseShaderCompiler ()
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ReleaseShaderCompiler);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ReleaseShaderCompiler);
 			if (_ReleaseShaderCompiler == null) {
 				this._ReleaseShaderCompiler = (GLNative.ReleaseShaderCompiler)LoadExtensionFunction<GLNative.ReleaseShaderCompiler> ();
 			}
 			this._ReleaseShaderCompiler ();
-			base.AfterNativeFunctionCall (GLNativeFunctions.ReleaseShaderCompiler);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ReleaseShaderCompiler);
 		}
 		/// <summary>
 		/// count is the number of shader handles the driver reads from shaders, so the array must
@@ -151,7 +151,7 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void ShaderBinary (Int32 @count, UInt32 [] @shaders, UInt32 @binaryformat, IntPtr @binary, Int32 @length)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ShaderBinary);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 			fixed (uint* p_shaders = @shaders) {
 				if (_ShaderBinary == null) {
 					this._ShaderBinary = (GLNative.ShaderBinary)LoadExtensionFunction<GLNative.ShaderBinary> ();
@@ -160,7 +160,7 @@ namespace GLDotNet
 				// unchanged. The memory behind binary must stay valid for the length of this call.
 				this._ShaderBinary ((Int32)@count, (UInt32 *)p_shaders, (UInt32)@binaryformat, (IntPtr)binary.ToPointer (), (Int32)@length);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 		}
 		/// <summary>
 		/// This overload is the single-handle form. With a ref to one variable, count should be 1
@@ -168,14 +168,14 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void ShaderBinary (Int32 @count, ref UInt32 @shaders, UInt32 @binaryformat, IntPtr @binary, Int32 @length)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ShaderBinary);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 			fixed (uint* p_shaders = &@shaders) {
 				if (_ShaderBinary == null) {
 					this._ShaderBinary = (GLNative.ShaderBinary)LoadExtensionFunction<GLNative.ShaderBinary> ();
 				}
 				this._ShaderBinary ((Int32)@count, (UInt32 *)p_shaders, (UInt32)@binaryformat, (IntPtr)binary.ToPointer (), (Int32)@length);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 		}
 		/// <summary>
 		/// The driver writes two ints into range (the low and high exponent bounds) and one int
@@ -183,7 +183,7 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GetShaderPrecisionFormat (UInt32 @shadertype, UInt32 @precisiontype, [Out] Int32 [] @range, [Out] Int32 [] @precision)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GetShaderPrecisionFormat);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GetShaderPrecisionFormat);
 			// Both arrays stay pinned for the whole native call. The nested fixed blocks release
 			// them in reverse order once it returns.
 			fixed (int* p_range = @range) {
@@ -194,7 +194,7 @@ namespace GLDotNet
 					this._GetShaderPrecisionFormat ((UInt32)@shadertype, (UInt32)@precisiontype, (Int32 *)p_range, (Int32 *)p_precision);
 				}
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GetShaderPrecisionFormat);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GetShaderPrecisionFormat);
 		}
 		/// <summary>
 		/// Automatically generated.
@@ -203,24 +203,24 @@ namespace GLDotNet
 		{
 			// The value goes to the single-precision entry point, so a double the caller holds is
 			// narrowed to float before it gets here.
-			base.BeforeNativeFunctionCall (GLNativeFunctions.DepthRangef);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.DepthRangef);
 			if (_DepthRangef == null) {
 				this._DepthRangef = (GLNative.DepthRangef)LoadExtensionFunction<GLNative.DepthRangef> ();
 			}
 			this._DepthRangef ((Single)@n, (Single)@f);
-			base.AfterNativeFunctionCall (GLNativeFunctions.DepthRangef);
+			this.AfterNativeFunctionCall (GLNativeFunctions.DepthRangef);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ClearDepth (Single @d)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ClearDepthf);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ClearDepthf);
 			if (_ClearDepthf == null) {
 				this._ClearDepthf = (GLNative.ClearDepthf)LoadExtensionFunction<GLNative.ClearDepthf> ();
 			}
 			this._ClearDepthf ((Single)@d);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ClearDepthf);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ClearDepthf);
 		}
 		/// <summary>
 		/// bufSize is a count of bytes, not of T elements. For example, an Int32[256] buffer gives
@@ -229,7 +229,7 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GetProgramBinary<T>(UInt32 @program, Int32 @bufSize, out Int32 @length, out UInt32 @binaryFormat, [Out] T [] @binary) where T:struct
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
 			fixed (int* p_length = &@length) {
 				fixed (uint* p_binaryFormat = &@binaryFormat) {
 					// A GCHandle is used because fixed cannot take an array of a generic T. Pinned
@@ -246,7 +246,7 @@ namespace GLDotNet
 					}
 				}
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
 		}
 		/// <summary>
 		/// The raw-pointer form: the caller owns the buffer at binary and must make sure it holds
@@ -254,7 +254,7 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GetProgramBinary (UInt32 @program, Int32 @bufSize, out Int32 @length, out UInt32 @binaryFormat, [Out] IntPtr @binary)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
 			fixed (int* p_length = &@length) {
 				fixed (uint* p_binaryFormat = &@binaryFormat) {
 					if (_GetProgramBinary == null) {
@@ -263,7 +263,7 @@ namespace GLDotNet
 					this._GetProgramBinary ((UInt32)@program, (Int32)@bufSize, (Int32 *)p_length, (UInt32 *)p_binaryFormat, (IntPtr)binary);
 				}
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
 		}
 		/// <summary>
 		/// binaryFormat and the bytes at binary are meant to be exactly what GetProgramBinary
@@ -271,12 +271,12 @@ namespace GLDotNet
 		/// </summary>
 		public void ProgramBinary (UInt32 @program, UInt32 @binaryFormat, IntPtr @binary, Int32 @length)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramBinary);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramBinary);
 			if (_ProgramBinary == null) {
 				this._ProgramBinary = (GLNative.ProgramBinary)LoadExtensionFunction<GLNative.ProgramBinary> ();
 			}
 			this._ProgramBinary ((UInt32)@program, (UInt32)@binaryFormat, (IntPtr)binary, (Int32)@length);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramBinary);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramBinary);
 		}
 		/// <summary>
 		/// The enum is cast to its UInt32 value, so only values defined in ProgramParameterPName
@@ -284,43 +284,43 @@ namespace GLDotNet
 		/// </summary>
 		public void ProgramParameter (UInt32 @program, ProgramParameterPName @pname, Int32 @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramParameteri);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramParameteri);
 			if (_ProgramParameteri == null) {
 				this._ProgramParameteri = (GLNative.ProgramParameteri)LoadExtensionFunction<GLNative.ProgramParameteri> ();
 			}
 			this._ProgramParameteri ((UInt32)@program, (UInt32)@pname, (Int32)@value);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramParameteri);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramParameteri);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void UseProgramStage (UInt32 @pipeline, UInt32 @stages, UInt32 @program)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.UseProgramStages);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.UseProgramStages);
 			if (_UseProgramStages == null) {
 				this._UseProgramStages = (GLNative.UseProgramStages)LoadExtensionFunction<GLNative.UseProgramStages> ();
 			}
 			this._UseProgramStages ((UInt32)@pipeline, (UInt32)@stages, (UInt32)@program);
-			base.AfterNativeFunctionCall (GLNativeFunctions.UseProgramStages);
+			this.AfterNativeFunctionCall (GLNativeFunctions.UseProgramStages);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ActiveShaderProgram (UInt32 @pipeline, UInt32 @program)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ActiveShaderProgram);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ActiveShaderProgram);
 			if (_ActiveShaderProgram == null) {
 				this._ActiveShaderProgram = (GLNative.ActiveShaderProgram)LoadExtensionFunction<GLNative.ActiveShaderProgram> ();
 			}
 			this._ActiveShaderProgram ((UInt32)@pipeline, (UInt32)@program);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ActiveShaderProgram);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ActiveShaderProgram);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public UInt32 CreateShaderProgram (UInt32 @type, Int32 @count, System.String [] @strings)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.CreateShaderProgramv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.CreateShaderProgramv);
 			if (_CreateShaderProgramv == null) {
 				this._CreateShaderProgramv = (GLNative.CreateShaderProgramv)LoadExtensionFunction<GLNative.CreateShaderProgramv> ();
 			}
@@ -328,17 +328,17 @@ namespace GLDotNet
 			// The returned value is a program name; the driver does not raise an exception on
 			// failure, so failures show up through the after hook or the GL error state, not here.
 			retValue = this._CreateShaderProgramv ((UInt32)@type, (Int32)@count, (System.String [])strings);
-			base.AfterNativeFunctionCall (GLNativeFunctions.CreateShaderProgramv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.CreateShaderProgramv);
 			return retValue;
 		}
 		public void BindProgramPipeline (UInt32 @pipeline)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.BindProgramPipeline);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.BindProgramPipeline);
 			if (_BindProgramPipeline == null) {
 				this._BindProgramPipeline = (GLNative.BindProgramPipeline)LoadExtensionFunction<GLNative.BindProgramPipeline> ();
 			}
 			this._BindProgramPipeline ((UInt32)@pipeline);
-			base.AfterNativeFunctionCall (GLNativeFunctions.BindProgramPipeline);
+			this.AfterNativeFunctionCall (GLNativeFunctions.BindProgramPipeline);
 		}
 		/// <summary>
 		/// The driver reads n names from pipelines, so the array must hold at least n entries.
@@ -346,28 +346,28 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void DeleteProgramPipeline(Int32 @n, UInt32 [] @pipelines)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 			fixed (uint* p_pipelines = @pipelines) {
 				if (_DeleteProgramPipelines == null) {
 					this._DeleteProgramPipelines = (GLNative.DeleteProgramPipelines)LoadExtensionFunction<GLNative.DeleteProgramPipelines> ();
 				}
 				this._DeleteProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
+			this.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 		}
 		/// <summary>
 		/// This is the single-name form. With a ref to one variable, n should be 1.
 		/// </summary>
 		public unsafe void DeleteProgramPipeline (Int32 @n, ref UInt32 @pipelines)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 			fixed (uint* p_pipelines = &@pipelines) {
 				if (_DeleteProgramPipelines == null) {
 					this._DeleteProgramPipelines = (GLNative.DeleteProgramPipelines)LoadExtensionFunction<GLNative.DeleteProgramPipelines> ();
 				}
 				this._DeleteProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
+			this.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 		}
 		/// <summary>
 		/// The driver writes n new pipeline names into the array, so it must have room for at least
@@ -375,38 +375,38 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GenProgramPipeline (Int32 @n, [Out] UInt32 [] @pipelines)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 			fixed (uint* p_pipelines = @pipelines) {
 				if (_GenProgramPipelines == null) {
 					this._GenProgramPipelines = (GLNative.GenProgramPipelines)LoadExtensionFunction<GLNative.GenProgramPipelines> ();
 				}
 				this._GenProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 		}
 		/// <summary>
 		/// This form is for generating one name. The ref variable receives it, and n should be 1.
 		/// </summary>
 		public unsafe void GenProgramPipeline (Int32 @n, [In] [Out] ref UInt32 @pipelines)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 			fixed (uint* p_pipelines = &@pipelines) {
 				if (_GenProgramPipelines == null) {
 					this._GenProgramPipelines = (GLNative.GenProgramPipelines)LoadExtensionFunction<GLNative.GenProgramPipelines> ();
 				}
 				this._GenProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 		}
 		public bool IsProgramPipeline (UInt32 @pipeline)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.IsProgramPipeline);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.IsProgramPipeline);
 			if (_IsProgramPipeline == null) {
 				this._IsProgramPipeline = (GLNative.IsProgramPipeline)LoadExtensionFunction<GLNative.IsProgramPipeline> ();
 			}
 			bool retValue;
 			retValue = this._IsProgramPipeline ((UInt32)@pipeline);
-			base.AfterNativeFunctionCall (GLNativeFunctions.IsProgramPipeline);
+			this.AfterNativeFunctionCall (GLNativeFunctions.IsProgramPipeline);
 			return retValue;
 		}
 		/// <summary>
@@ -414,137 +414,137 @@ namespace GLDotNet
 		/// </summary>
 		public unsafe void GetProgramPipeline (UInt32 @pipeline, UInt32 @pname, [Out] Int32 [] @params)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramPipelineiv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.GetProgramPipelineiv);
 			fixed (int* p_params = @params) {
 				if (_GetProgramPipelineiv == null) {
 					this._GetProgramPipelineiv = (GLNative.GetProgramPipelineiv)LoadExtensionFunction<GLNative.GetProgramPipelineiv> ();
 				}
 				this._GetProgramPipelineiv ((UInt32)@pipeline, (UInt32)@pname, (Int32 *)p_params);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.GetProgramPipelineiv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.GetProgramPipelineiv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform1 (UInt32 @program, Int32 @location, Int32 @v0)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1i);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1i);
 			if (_ProgramUniform1i == null) {
 				this._ProgramUniform1i = (GLNative.ProgramUniform1i)LoadExtensionFunction<GLNative.ProgramUniform1i> ();
 			}
 			this._ProgramUniform1i ((UInt32)@program, (Int32)@location, (Int32)@v0);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1i);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1i);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform1 (UInt32 @program, Int32 @location, Int32 @count, ref Int32 @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1iv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1iv);
 			fixed (int* p_value = &@value) {
 				if (_ProgramUniform1iv == null) {
 					this._ProgramUniform1iv = (GLNative.ProgramUniform1iv)LoadExtensionFunction<GLNative.ProgramUniform1iv> ();
 				}
 				this._ProgramUniform1iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1iv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1iv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform1 (UInt32 @program, Int32 @location, Single @v0)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1f);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1f);
 			if (_ProgramUniform1f == null) {
 				this._ProgramUniform1f = (GLNative.ProgramUniform1f)LoadExtensionFunction<GLNative.ProgramUniform1f> ();
 			}
 			this._ProgramUniform1f ((UInt32)@program, (Int32)@location, (Single)@v0);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1f);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1f);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform1 (UInt32 @program, Int32 @location, Int32 @count, ref Single @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1fv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1fv);
 			fixed (float* p_value = &@value) {
 				if (_ProgramUniform1fv == null) {
 					this._ProgramUniform1fv = (GLNative.ProgramUniform1fv)LoadExtensionFunction<GLNative.ProgramUniform1fv> ();
 				}
 				this._ProgramUniform1fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1fv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1fv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform1 (UInt32 @program, Int32 @location, Double @v0)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1d);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1d);
 			if (_ProgramUniform1d == null) {
 				this._ProgramUniform1d = (GLNative.ProgramUniform1d)LoadExtensionFunction<GLNative.ProgramUniform1d> ();
 			}
 			this._ProgramUniform1d ((UInt32)@program, (Int32)@location, (Double)@v0);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1d);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1d);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform1 (UInt32 @program, Int32 @location, Int32 @count, ref Double @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1dv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1dv);
 			fixed (double* p_value = &@value) {
 				if (_ProgramUniform1dv == null) {
 					this._ProgramUniform1dv = (GLNative.ProgramUniform1dv)LoadExtensionFunction<GLNative.ProgramUniform1dv> ();
 				}
 				this._ProgramUniform1dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1dv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1dv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform1 (UInt32 @program, Int32 @location, UInt32 @v0)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1ui);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1ui);
 			if (_ProgramUniform1ui == null) {
 				this._ProgramUniform1ui = (GLNative.ProgramUniform1ui)LoadExtensionFunction<GLNative.ProgramUniform1ui> ();
 			}
 			this._ProgramUniform1ui ((UInt32)@program, (Int32)@location, (UInt32)@v0);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1ui);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1ui);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform1 (UInt32 @program, Int32 @location, Int32 @count, ref UInt32 @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1uiv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform1uiv);
 			fixed (uint* p_value = &@value) {
 				if (_ProgramUniform1uiv == null) {
 					this._ProgramUniform1uiv = (GLNative.ProgramUniform1uiv)LoadExtensionFunction<GLNative.ProgramUniform1uiv> ();
 				}
 				this._ProgramUniform1uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1uiv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1uiv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform2 (UInt32 @program, Int32 @location, Int32 @v0, Int32 @v1)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2i);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2i);
 			if (_ProgramUniform2i == null) {
 				this._ProgramUniform2i = (GLNative.ProgramUniform2i)LoadExtensionFunction<GLNative.ProgramUniform2i> ();
 			}
 			this._ProgramUniform2i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2i);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2i);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform2 (UInt32 @program, Int32 @location, Int32 @count, System.Int32 [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2iv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2iv);
 			// A null or empty array pins as a null pointer, which the driver then reads from when
 			// count is above zero.
 			fixed (int* p_value = @value) {
@@ -553,241 +553,241 @@ namespace GLDotNet
 				}
 				this._ProgramUniform2iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2iv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2iv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform2 (UInt32 @program, Int32 @location, Single @v0, Single @v1)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2f);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2f);
 			if (_ProgramUniform2f == null) {
 				this._ProgramUniform2f = (GLNative.ProgramUniform2f)LoadExtensionFunction<GLNative.ProgramUniform2f> ();
 			}
 			this._ProgramUniform2f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2f);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2f);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform2 (UInt32 @program, Int32 @location, Int32 @count, System.Single [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2fv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2fv);
 			fixed (float* p_value = @value) {
 				if (_ProgramUniform2fv == null) {
 					this._ProgramUniform2fv = (GLNative.ProgramUniform2fv)LoadExtensionFunction<GLNative.ProgramUniform2fv> ();
 				}
 				this._ProgramUniform2fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2fv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2fv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform2 (UInt32 @program, Int32 @location, Double @v0, Double @v1)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2d);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2d);
 			if (_ProgramUniform2d == null) {
 				this._ProgramUniform2d = (GLNative.ProgramUniform2d)LoadExtensionFunction<GLNative.ProgramUniform2d> ();
 			}
 			this._ProgramUniform2d ((UInt32)@program, (Int32)@location, (Double)@v0, (Double)@v1);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2d);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2d);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform2 (UInt32 @program, Int32 @location, Int32 @count, System.Double [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2dv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2dv);
 			fixed (double* p_value = @value) {
 				if (_ProgramUniform2dv == null) {
 					this._ProgramUniform2dv = (GLNative.ProgramUniform2dv)LoadExtensionFunction<GLNative.ProgramUniform2dv> ();
 				}
 				this._ProgramUniform2dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2dv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2dv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform2 (UInt32 @program, Int32 @location, UInt32 @v0, UInt32 @v1)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2ui);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2ui);
 			if (_ProgramUniform2ui == null) {
 				this._ProgramUniform2ui = (GLNative.ProgramUniform2ui)LoadExtensionFunction<GLNative.ProgramUniform2ui> ();
 			}
 			this._ProgramUniform2ui ((UInt32)@program, (Int32)@location, (UInt32)@v0, (UInt32)@v1);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2ui);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2ui);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform2 (UInt32 @program, Int32 @location, Int32 @count, System.UInt32 [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2uiv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform2uiv);
 			fixed (uint* p_value = @value) {
 				if (_ProgramUniform2uiv == null) {
 					this._ProgramUniform2uiv = (GLNative.ProgramUniform2uiv)LoadExtensionFunction<GLNative.ProgramUniform2uiv> ();
 				}
 				this._ProgramUniform2uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2uiv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2uiv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform3 (UInt32 @program, Int32 @location, Int32 @v0, Int32 @v1, Int32 @v2)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3i);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3i);
 			if (_ProgramUniform3i == null) {
 				this._ProgramUniform3i = (GLNative.ProgramUniform3i)LoadExtensionFunction<GLNative.ProgramUniform3i> ();
 			}
 			this._ProgramUniform3i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1, (Int32)@v2);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3i);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3i);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform3 (UInt32 @program, Int32 @location, Int32 @count, System.Int32 [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3iv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3iv);
 			fixed (int* p_value = @value) {
 				if (_ProgramUniform3iv == null) {
 					this._ProgramUniform3iv = (GLNative.ProgramUniform3iv)LoadExtensionFunction<GLNative.ProgramUniform3iv> ();
 				}
 				this._ProgramUniform3iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3iv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3iv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform3 (UInt32 @program, Int32 @location, Single @v0, Single @v1, Single @v2)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3f);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3f);
 			if (_ProgramUniform3f == null) {
 				this._ProgramUniform3f = (GLNative.ProgramUniform3f)LoadExtensionFunction<GLNative.ProgramUniform3f> ();
 			}
 			this._ProgramUniform3f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1, (Single)@v2);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3f);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3f);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform3 (UInt32 @program, Int32 @location, Int32 @count, System.Single [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3fv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3fv);
 			fixed (float* p_value = @value) {
 				if (_ProgramUniform3fv == null) {
 					this._ProgramUniform3fv = (GLNative.ProgramUniform3fv)LoadExtensionFunction<GLNative.ProgramUniform3fv> ();
 				}
 				this._ProgramUniform3fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3fv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3fv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform3 (UInt32 @program, Int32 @location, Double @v0, Double @v1, Double @v2)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3d);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3d);
 			if (_ProgramUniform3d == null) {
 				this._ProgramUniform3d = (GLNative.ProgramUniform3d)LoadExtensionFunction<GLNative.ProgramUniform3d> ();
 			}
 			this._ProgramUniform3d ((UInt32)@program, (Int32)@location, (Double)@v0, (Double)@v1, (Double)@v2);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3d);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3d);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform3 (UInt32 @program, Int32 @location, Int32 @count, System.Double [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3dv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3dv);
 			fixed (double* p_value = @value) {
 				if (_ProgramUniform3dv == null) {
 					this._ProgramUniform3dv = (GLNative.ProgramUniform3dv)LoadExtensionFunction<GLNative.ProgramUniform3dv> ();
 				}
 				this._ProgramUniform3dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3dv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3dv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform3 (UInt32 @program, Int32 @location, UInt32 @v0, UInt32 @v1, UInt32 @v2)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3ui);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3ui);
 			if (_ProgramUniform3ui == null) {
 				this._ProgramUniform3ui = (GLNative.ProgramUniform3ui)LoadExtensionFunction<GLNative.ProgramUniform3ui> ();
 			}
 			this._ProgramUniform3ui ((UInt32)@program, (Int32)@location, (UInt32)@v0, (UInt32)@v1, (UInt32)@v2);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3ui);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3ui);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform3 (UInt32 @program, Int32 @location, Int32 @count, System.UInt32 [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3uiv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform3uiv);
 			fixed (uint* p_value = @value) {
 				if (_ProgramUniform3uiv == null) {
 					this._ProgramUniform3uiv = (GLNative.ProgramUniform3uiv)LoadExtensionFunction<GLNative.ProgramUniform3uiv> ();
 				}
 				this._ProgramUniform3uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3uiv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3uiv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform4 (UInt32 @program, Int32 @location, Int32 @v0, Int32 @v1, Int32 @v2, Int32 @v3)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4i);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4i);
 			if (_ProgramUniform4i == null) {
 				this._ProgramUniform4i = (GLNative.ProgramUniform4i)LoadExtensionFunction<GLNative.ProgramUniform4i> ();
 			}
 			this._ProgramUniform4i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1, (Int32)@v2, (Int32)@v3);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4i);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4i);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform4 (UInt32 @program, Int32 @location, Int32 @count, System.Int32 [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4iv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4iv);
 			fixed (int* p_value = @value) {
 				if (_ProgramUniform4iv == null) {
 					this._ProgramUniform4iv = (GLNative.ProgramUniform4iv)LoadExtensionFunction<GLNative.ProgramUniform4iv> ();
 				}
 				this._ProgramUniform4iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4iv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4iv);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public void ProgramUniform4 (UInt32 @program, Int32 @location, Single @v0, Single @v1, Single @v2, Single @v3)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4f);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4f);
 			if (_ProgramUniform4f == null) {
 				this._ProgramUniform4f = (GLNative.ProgramUniform4f)LoadExtensionFunction<GLNative.ProgramUniform4f> ();
 			}
 			this._ProgramUniform4f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1, (Single)@v2, (Single)@v3);
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4f);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4f);
 		}
 		/// <summary>
 		/// Automatically generated.
 		/// </summary>
 		public unsafe void ProgramUniform4 (UInt32 @program, Int32 @location, Int32 @count, System.Single [] @value)
 		{
-			base.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4fv);
+			this.BeforeNativeFunctionCall (GLNativeFunctions.ProgramUniform4fv);
 			fixed (float* p_value = @value) {
 				if (_ProgramUniform4fv == null) {
 					this._ProgramUniform4fv = (GLNative.ProgramUniform4fv)LoadExtensionFunction<GLNative.ProgramUniform4fv> ();
 				}
 				this._ProgramUniform4fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
 			}
-			base.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4fv);
+			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4fv);
 		}
 	}
 }

@@ -636,14 +636,14 @@ namespace GLDotNet
         ///   <para>Main entry point to the native GL function 'glGetObjectLabel'.</para>
         ///   <para>GL.Arb.DebugOutput is an alias for GL.DebugOutput.</para>
         /// </remarks>
-        public void GetObjectLabel(UInt32 identifier, UInt32 name, Int32 bufSize, [Out] Int32 length, [Out] StringBuilder label)
+        public void GetObjectLabel(UInt32 identifier, UInt32 name, Int32 bufSize, out Int32 length, [Out] StringBuilder label)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GetObjectLabel);
             if (_GetObjectLabel == null)
             {
                 _GetObjectLabel = (GLNative.GetObjectLabel)LoadExtensionFunction<GLNative.GetObjectLabel>();
             }
-            _GetObjectLabel(identifier, name, bufSize, length, label);
+            _GetObjectLabel(identifier, name, bufSize, out length, label);
             AfterNativeFunctionCall(GLNativeFunctions.GetObjectLabel);
         }
 
@@ -654,21 +654,15 @@ namespace GLDotNet
         ///   <para>Main entry point to the native GL function 'glObjectPtrLabel'.</para>
         ///   <para>GL.Arb.DebugOutput is an alias for GL.DebugOutput.</para>
         /// </remarks>
-        public void ObjectPtrLabel<T>(T[] ptr, Int32 length, String label) where T : struct
+        public void ObjectPtrLabel(IntPtr ptr, Int32 length, String label)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.ObjectPtrLabel);
-            // The pinned address of the array is the pointer passed as the label target; it is
-            // released in finally.
-            GCHandle ptr_ptr = GCHandle.Alloc(ptr, GCHandleType.Pinned);
-            try
+            // ptr is the sync object's handle, passed as it is.
+            if (_ObjectPtrLabel == null)
             {
-                if (_ObjectPtrLabel == null)
-                {
-                    _ObjectPtrLabel = (GLNative.ObjectPtrLabel)LoadExtensionFunction<GLNative.ObjectPtrLabel>();
-                }
-                _ObjectPtrLabel(ptr_ptr.AddrOfPinnedObject(), length, label);
+                _ObjectPtrLabel = (GLNative.ObjectPtrLabel)LoadExtensionFunction<GLNative.ObjectPtrLabel>();
             }
-            finally { ptr_ptr.Free(); }
+            _ObjectPtrLabel(ptr, length, label);
             AfterNativeFunctionCall(GLNativeFunctions.ObjectPtrLabel);
         }
 
@@ -679,21 +673,15 @@ namespace GLDotNet
         ///   <para>Main entry point to the native GL function 'glGetObjectPtrLabel'.</para>
         ///   <para>GL.Arb.DebugOutput is an alias for GL.DebugOutput.</para>
         /// </remarks>
-        public void GetObjectPtrLabel<T>(T[] ptr, Int32 bufSize, [Out] Int32 length, [Out] StringBuilder label) where T : struct
+        public void GetObjectPtrLabel(IntPtr ptr, Int32 bufSize, out Int32 length, [Out] StringBuilder label)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GetObjectPtrLabel);
-            // The pinned address of the array is the pointer passed as the label target; it is
-            // released in finally.
-            GCHandle ptr_ptr = GCHandle.Alloc(ptr, GCHandleType.Pinned);
-            try
+            // ptr is the sync object's handle, passed as it is.
+            if (_GetObjectPtrLabel == null)
             {
-                if (_GetObjectPtrLabel == null)
-                {
-                    _GetObjectPtrLabel = (GLNative.GetObjectPtrLabel)LoadExtensionFunction<GLNative.GetObjectPtrLabel>();
-                }
-                _GetObjectPtrLabel(ptr_ptr.AddrOfPinnedObject(), bufSize, length, label);
+                _GetObjectPtrLabel = (GLNative.GetObjectPtrLabel)LoadExtensionFunction<GLNative.GetObjectPtrLabel>();
             }
-            finally { ptr_ptr.Free(); }
+            _GetObjectPtrLabel(ptr, bufSize, out length, label);
             AfterNativeFunctionCall(GLNativeFunctions.GetObjectPtrLabel);
         }
 

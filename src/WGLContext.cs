@@ -317,6 +317,8 @@ namespace GLDotNet
 		public WGLContext(IntPtr hDC, int versionMajor, int versionMinor)
 		{
 			this.hDC = hDC;
+			VersionMajor = versionMajor;
+			VersionMinor = versionMinor;
 
 			// This local hRC hides the field of the same name and holds only a temporary legacy
 			// context. It must be current before the versioned context can be requested, because
@@ -800,8 +802,7 @@ namespace GLDotNet
 			uint nMaxFormats,
 			[Out]
 			int[] piFormats,
-			[Out]
-			uint nNumFormats
+			out uint nNumFormats
 		)
 		{
 			BeforeNativeFunctionCall(WGLNativeFunctions.ChoosePixelFormatARB);
@@ -815,7 +816,7 @@ namespace GLDotNet
 			fixed (int* piFormats_ptr = piFormats)
 			{
 			if (_ChoosePixelFormatARB == null) _ChoosePixelFormatARB = (WGLNative.ChoosePixelFormatARB) LoadExtensionFunction<WGLNative.ChoosePixelFormatARB>();
-			returnValue = _ChoosePixelFormatARB(hdc , piAttribIList_ptr , pfAttribFList_ptr, nMaxFormats, piFormats_ptr , nNumFormats);
+			returnValue = _ChoosePixelFormatARB(hdc , piAttribIList_ptr , pfAttribFList_ptr, nMaxFormats, piFormats_ptr , out nNumFormats);
 			}}}
 			AfterNativeFunctionCall(WGLNativeFunctions.ChoosePixelFormatARB);
 			return returnValue;
@@ -909,13 +910,12 @@ namespace GLDotNet
 		public bool QueryPbufferARB(
 			IntPtr hPbuffer,
 			int iAttribute,
-			[Out]
-			int piValue
+			out int piValue
 		)
 		{
 			BeforeNativeFunctionCall(WGLNativeFunctions.QueryPbufferARB);
 			if (_QueryPbufferARB == null) _QueryPbufferARB = (WGLNative.QueryPbufferARB) LoadExtensionFunction<WGLNative.QueryPbufferARB>();
-			var returnValue = _QueryPbufferARB(hPbuffer , iAttribute, piValue);
+			var returnValue = _QueryPbufferARB(hPbuffer , iAttribute, out piValue);
 			AfterNativeFunctionCall(WGLNativeFunctions.QueryPbufferARB);
 			return returnValue;
 		}

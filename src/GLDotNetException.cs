@@ -1,0 +1,11 @@
+using System;
+
+namespace GLDotNet
+{
+	public class GLDotNetException : Exception
+	{
+		public GLDotNetException(string message) : base(message)
+		{
+		}
+	}
+}

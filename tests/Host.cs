@@ -1,0 +1,83 @@
+using System;
+using System.Runtime.InteropServices;
+using GLDotNet;
+using GLDotNet.Utilities;
+using Xunit;
+
+// GL contexts are bound to their thread and the stand-in keeps one table of DCs.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GLDotNet.Tests
+{
+	/// <summary>
+	/// The host's part, as a program does it: a DC handle, a pixel format chosen and set on it,
+	/// then the library's WGLContext and a GLContext over it.
+	/// </summary>
+	sealed class Host : IDisposable
+	{
+		static int lastDC;
+
+		public readonly IntPtr DC;
+		public readonly WGLContext Wgl;
+		public readonly GLContext GL;
+
+		public Host(int major, int minor)
+		{
+			DC = NewDC();
+			Wgl = new WGLContext(DC, major, minor);
+			GL = new GLContext(Wgl);
+		}
+
+		/// <summary>
+		/// A window's DC with a 32-bit colour, 24-bit depth, 8-bit stencil pixel format.
+		/// </summary>
+		public static IntPtr NewDC()
+		{
+			var dc = new IntPtr(++lastDC);
+			var pfd = new PixelFormatDescriptor { cColorBits = 32, cAlphaBits = 8, cDepthBits = 24, cStencilBits = 8 };
+			Assert.True(WGLNative.SetPixelFormat(dc, WGLNative.ChoosePixelFormat(dc, pfd), pfd));
+			return dc;
+		}
+
+		public void Dispose()
+		{
+			GL.Dispose();
+			Wgl.Dispose();
+		}
+
+		/// <summary>
+		/// The colour at (x, y) of the DC's surface, as RGBA bytes.
+		/// </summary>
+		public static byte[] Pixel(int x, int y)
+		{
+			var rgba = new byte[4];
+			Raw.ReadPixels(x, y, 1, 1, Raw.RGBA, Raw.UNSIGNED_BYTE, rgba);
+			return rgba;
+		}
+	}
+
+	/// <summary>
+	/// Raw GL entry points that the library does not wrap, to prepare and observe what a test's
+	/// calls through the library do.
+	/// </summary>
+	static class Raw
+	{
+		const string GL = "opengl32";
+
+		public const uint RGBA = 0x1908, UNSIGNED_BYTE = 0x1401, FLOAT = 0x1406, COLOR_BUFFER_BIT = 0x4000;
+		public const uint MAJOR_VERSION = 0x821B, CONTEXT_PROFILE_MASK = 0x9126, BLEND_COLOR = 0x8005;
+
+		[DllImport(GL, EntryPoint = "glGetIntegerv")] public static extern void GetIntegerv(uint pname, int[] data);
+		[DllImport(GL, EntryPoint = "glGetFloatv")] public static extern void GetFloatv(uint pname, float[] data);
+		[DllImport(GL, EntryPoint = "glClearColor")] public static extern void ClearColor(float r, float g, float b, float a);
+		[DllImport(GL, EntryPoint = "glClear")] public static extern void Clear(uint mask);
+		[DllImport(GL, EntryPoint = "glReadPixels")] public static extern void ReadPixels(int x, int y, int width, int height, uint format, uint type, byte[] pixels);
+
+		public static int GetInteger(uint pname)
+		{
+			var value = new int[16];
+			GetIntegerv(pname, value);
+			return value[0];
+		}
+	}
+}
