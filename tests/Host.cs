@@ -33,10 +33,18 @@ namespace GLDotNet.Tests
 		/// </summary>
 		public static IntPtr NewDC()
 		{
-			var dc = new IntPtr(++lastDC);
+			var dc = NewHandle();
 			var pfd = new PixelFormatDescriptor { cColorBits = 32, cAlphaBits = 8, cDepthBits = 24, cStencilBits = 8 };
 			Assert.True(WGLNative.SetPixelFormat(dc, WGLNative.ChoosePixelFormat(dc, pfd), pfd));
 			return dc;
+		}
+
+		/// <summary>
+		/// A DC handle that no test has used, with no pixel format yet.
+		/// </summary>
+		public static IntPtr NewHandle()
+		{
+			return new IntPtr(++lastDC);
 		}
 
 		public void Dispose()
@@ -66,12 +74,20 @@ namespace GLDotNet.Tests
 
 		public const uint RGBA = 0x1908, UNSIGNED_BYTE = 0x1401, FLOAT = 0x1406, COLOR_BUFFER_BIT = 0x4000;
 		public const uint MAJOR_VERSION = 0x821B, CONTEXT_PROFILE_MASK = 0x9126, BLEND_COLOR = 0x8005;
+		public const uint DEPTH_BUFFER_BIT = 0x100, DEPTH_COMPONENT = 0x1902, TEXTURE_2D = 0x0DE1, TEXTURE_WIDTH = 0x1000;
+		public const uint CURRENT_RASTER_POSITION = 0x0B07;
 
 		[DllImport(GL, EntryPoint = "glGetIntegerv")] public static extern void GetIntegerv(uint pname, int[] data);
 		[DllImport(GL, EntryPoint = "glGetFloatv")] public static extern void GetFloatv(uint pname, float[] data);
 		[DllImport(GL, EntryPoint = "glClearColor")] public static extern void ClearColor(float r, float g, float b, float a);
 		[DllImport(GL, EntryPoint = "glClear")] public static extern void Clear(uint mask);
 		[DllImport(GL, EntryPoint = "glReadPixels")] public static extern void ReadPixels(int x, int y, int width, int height, uint format, uint type, byte[] pixels);
+		[DllImport(GL, EntryPoint = "glReadPixels")] public static extern void ReadPixels(int x, int y, int width, int height, uint format, uint type, float[] pixels);
+		[DllImport(GL, EntryPoint = "glClearDepth")] public static extern void ClearDepth(double depth);
+		[DllImport(GL, EntryPoint = "glColor3f")] public static extern void Color3f(float r, float g, float b);
+		[DllImport(GL, EntryPoint = "glCallList")] public static extern void CallList(uint list);
+		[DllImport(GL, EntryPoint = "glGetTexImage")] public static extern void GetTexImage(uint target, int level, uint format, uint type, byte[] pixels);
+		[DllImport(GL, EntryPoint = "glGetTexLevelParameteriv")] public static extern void GetTexLevelParameteriv(uint target, int level, uint pname, out int value);
 
 		public static int GetInteger(uint pname)
 		{
