@@ -707,6 +707,24 @@ namespace GLDotNet
         }
 
         /// <summary>
+        /// Starts the vertices of primitives of the given mode. Until End, GL forbids glGetError,
+        /// so the after-check is left out from here on and runs again with End.
+        /// </summary>
+        public void Begin(BeginMode mode)
+        {
+            this.BeforeNativeFunctionCall(GLNativeFunctions.Begin);
+            GLNative.Begin((uint)mode);
+            this.AfterNativeFunctionCall(GLNativeFunctions.Begin);
+        }
+
+        public void End()
+        {
+            this.BeforeNativeFunctionCall(GLNativeFunctions.End);
+            GLNative.End();
+            this.AfterNativeFunctionCall(GLNativeFunctions.End);
+        }
+
+        /// <summary>
         /// The two-component form sets z to 0 and w to 1. Outside a begin/end pair the vertex has
         /// no effect, and OpenGL leaves the result undefined.
         /// </summary>

@@ -87,7 +87,18 @@ namespace GLDotNet.Tests
 		[DllImport(GL, EntryPoint = "glColor3f")] public static extern void Color3f(float r, float g, float b);
 		[DllImport(GL, EntryPoint = "glCallList")] public static extern void CallList(uint list);
 		[DllImport(GL, EntryPoint = "glGetTexImage")] public static extern void GetTexImage(uint target, int level, uint format, uint type, byte[] pixels);
+		[DllImport(GL, EntryPoint = "glGetLightfv")] public static extern void GetLightfv(uint light, uint pname, float[] data);
+		[DllImport(GL, EntryPoint = "glGetClipPlane")] public static extern void GetClipPlane(uint plane, double[] equation);
+		[DllImport(GL, EntryPoint = "glGetTexParameterfv")] public static extern void GetTexParameterfv(uint target, uint pname, out float value);
+		[DllImport(GL, EntryPoint = "glIsEnabled")] public static extern byte IsEnabled(uint cap);
 		[DllImport(GL, EntryPoint = "glGetTexLevelParameteriv")] public static extern void GetTexLevelParameteriv(uint target, int level, uint pname, out int value);
+
+		public static float[] GetFloats(uint pname)
+		{
+			var value = new float[16];
+			GetFloatv(pname, value);
+			return value;
+		}
 
 		public static int GetInteger(uint pname)
 		{
