@@ -91,6 +91,11 @@ namespace GLDotNet.Tests
 		[DllImport(GL, EntryPoint = "glGetClipPlane")] public static extern void GetClipPlane(uint plane, double[] equation);
 		[DllImport(GL, EntryPoint = "glGetTexParameterfv")] public static extern void GetTexParameterfv(uint target, uint pname, out float value);
 		[DllImport(GL, EntryPoint = "glIsEnabled")] public static extern byte IsEnabled(uint cap);
+		[DllImport(GL, EntryPoint = "glCreateShader")] public static extern uint CreateShader(uint type);
+		[DllImport(GL, EntryPoint = "glCompileShader")] public static extern void CompileShader(uint shader);
+		[DllImport(GL, EntryPoint = "glCreateProgram")] public static extern uint CreateProgram();
+		[DllImport(GL, EntryPoint = "glAttachShader")] public static extern void AttachShader(uint program, uint shader);
+		[DllImport(GL, EntryPoint = "glVertexAttribPointer")] public static extern void VertexAttribPointer(uint index, int size, uint type, byte normalized, int stride, IntPtr pointer);
 		[DllImport(GL, EntryPoint = "glGetTexLevelParameteriv")] public static extern void GetTexLevelParameteriv(uint target, int level, uint pname, out int value);
 
 		public static float[] GetFloats(uint pname)
@@ -98,6 +103,18 @@ namespace GLDotNet.Tests
 			var value = new float[16];
 			GetFloatv(pname, value);
 			return value;
+		}
+
+		/// <summary>
+		/// A shader of the given type, compiled from its source through the library's ShaderSource.
+		/// </summary>
+		public static uint Shader(GLContext gl, uint type, string source)
+		{
+			var shader = CreateShader(type);
+			var length = source.Length;
+			gl.ShaderSource(shader, 1, new[] { source }, ref length);
+			CompileShader(shader);
+			return shader;
 		}
 
 		public static int GetInteger(uint pname)
