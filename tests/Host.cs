@@ -68,7 +68,7 @@ namespace GLDotNet.Tests
 	/// Raw GL entry points that the library does not wrap, to prepare and observe what a test's
 	/// calls through the library do.
 	/// </summary>
-	static class Raw
+	static unsafe class Raw
 	{
 		const string GL = "opengl32";
 
@@ -96,6 +96,27 @@ namespace GLDotNet.Tests
 		[DllImport(GL, EntryPoint = "glCreateProgram")] public static extern uint CreateProgram();
 		[DllImport(GL, EntryPoint = "glAttachShader")] public static extern void AttachShader(uint program, uint shader);
 		[DllImport(GL, EntryPoint = "glVertexAttribPointer")] public static extern void VertexAttribPointer(uint index, int size, uint type, byte normalized, int stride, IntPtr pointer);
+		[DllImport(GL, EntryPoint = "glGenVertexArrays")] public static extern void GenVertexArrays(int n, out uint array);
+		[DllImport(GL, EntryPoint = "glBindVertexArray")] public static extern void BindVertexArray(uint array);
+		[DllImport(GL, EntryPoint = "glGenBuffers")] public static extern void GenBuffers(int n, out uint buffer);
+		[DllImport(GL, EntryPoint = "glBindBuffer")] public static extern void BindBuffer(uint target, uint buffer);
+		[DllImport(GL, EntryPoint = "glBindBufferBase")] public static extern void BindBufferBase(uint target, uint index, uint buffer);
+		[DllImport(GL, EntryPoint = "glBufferData")] public static extern void BufferData(uint target, IntPtr size, void* data, uint usage);
+		[DllImport(GL, EntryPoint = "glGetBufferSubData")] public static extern void GetBufferSubData(uint target, IntPtr offset, IntPtr size, uint[] data);
+		[DllImport(GL, EntryPoint = "glDrawArrays")] public static extern void DrawArrays(uint mode, int first, int count);
+		[DllImport(GL, EntryPoint = "glEnable")] public static extern void Enable(uint cap);
+		[DllImport(GL, EntryPoint = "glDisable")] public static extern void Disable(uint cap);
+		[DllImport(GL, EntryPoint = "glVertexAttribDivisor")] public static extern void VertexAttribDivisor(uint index, uint divisor);
+		[DllImport(GL, EntryPoint = "glTransformFeedbackVaryings")] public static extern void TransformFeedbackVaryings(uint program, int count, string[] varyings, uint mode);
+		[DllImport(GL, EntryPoint = "glBindTransformFeedback")] public static extern void BindTransformFeedback(uint target, uint id);
+		[DllImport(GL, EntryPoint = "glBeginTransformFeedback")] public static extern void BeginTransformFeedback(uint mode);
+		[DllImport(GL, EntryPoint = "glEndTransformFeedback")] public static extern void EndTransformFeedback();
+		[DllImport(GL, EntryPoint = "glGenQueries")] public static extern void GenQueries(int n, out uint query);
+		[DllImport(GL, EntryPoint = "glGetQueryObjectuiv")] public static extern void GetQueryObjectuiv(uint query, uint pname, out uint value);
+		[DllImport(GL, EntryPoint = "glFenceSync")] public static extern IntPtr FenceSync(uint condition, uint flags);
+		[DllImport(GL, EntryPoint = "glGenFramebuffers")] public static extern void GenFramebuffers(int n, out uint framebuffer);
+		[DllImport(GL, EntryPoint = "glBindFramebuffer")] public static extern void BindFramebuffer(uint target, uint framebuffer);
+		[DllImport(GL, EntryPoint = "glGetIntegeri_v")] public static extern void GetIntegeri_v(uint target, uint index, out int value);
 		[DllImport(GL, EntryPoint = "glGetTexLevelParameteriv")] public static extern void GetTexLevelParameteriv(uint target, int level, uint pname, out int value);
 
 		public static float[] GetFloats(uint pname)
@@ -115,6 +136,28 @@ namespace GLDotNet.Tests
 			gl.ShaderSource(shader, 1, new[] { source }, ref length);
 			CompileShader(shader);
 			return shader;
+		}
+
+		/// <summary>
+		/// A program linked through the library from shaders of the given types and sources.
+		/// </summary>
+		public static uint Program(GLContext gl, params (uint type, string source)[] shaders)
+		{
+			var program = CreateProgram();
+			foreach (var (type, source) in shaders) AttachShader(program, Shader(gl, type, source));
+			gl.LinkProgram(program);
+			return program;
+		}
+
+		/// <summary>
+		/// A new buffer, bound to the target and holding the data.
+		/// </summary>
+		public static uint Buffer<T>(uint target, T[] data) where T : unmanaged
+		{
+			GenBuffers(1, out uint buffer);
+			BindBuffer(target, buffer);
+			fixed (T* pointer = data) BufferData(target, (IntPtr)(data.Length * sizeof(T)), pointer, 0x88E4);
+			return buffer;
 		}
 
 		public static int GetInteger(uint pname)
