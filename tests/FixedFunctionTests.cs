@@ -15,13 +15,9 @@ namespace GLDotNet.Tests
 		const uint BLEND_EQUATION = 0x8009, SAMPLE_COVERAGE_VALUE = 0x80AA, SAMPLE_COVERAGE_INVERT = 0x80AB, CLIENT_ACTIVE_TEXTURE = 0x84E1, ACTIVE_TEXTURE = 0x84E0;
 		const uint TEXTURE_PRIORITY = 0x8066, TEXTURE_1D = 0x0DE0, TEXTURE_3D = 0x806F, VERTEX_ARRAY = 0x8074;
 
-		static readonly byte[] Black = { 0, 0, 0, 255 }, Green = { 0, 255, 0, 255 };
-
 		static Host Cleared()
 		{
-			var host = new Host(2, 1);
-			Raw.ClearColor(0f, 0f, 0f, 1f);
-			Raw.Clear(Raw.COLOR_BUFFER_BIT);
+			var host = Host.Cleared(2, 1);
 			Raw.Color3f(0f, 1f, 0f);
 			return host;
 		}
@@ -40,13 +36,13 @@ namespace GLDotNet.Tests
 				gl.Vertex4(0, 0, 0, 1);
 				gl.Vertex2(new short[] { -1, 0 });
 				gl.End();
-				Assert.Equal(Green, Host.Pixel(64, 64));
-				Assert.Equal(Black, Host.Pixel(192, 192));
+				Assert.Equal(Host.Green, Host.Pixel(64, 64));
+				Assert.Equal(Host.Black, Host.Pixel(192, 192));
 				Assert.Equal(new[] { 0f, 0f, 1f }, Raw.GetFloats(CURRENT_NORMAL)[..3]);
 				Assert.Equal(new[] { 0.5f, 0.25f, 0f, 1f }, Raw.GetFloats(CURRENT_TEXTURE_COORDS)[..4]);
 
 				gl.Rect(new[] { 0.5, 0.5 }, new[] { 1.0, 1.0 });
-				Assert.Equal(Green, Host.Pixel(224, 224));
+				Assert.Equal(Host.Green, Host.Pixel(224, 224));
 				gl.MultiTexCoord1(TextureUnit.Texture0, 0.75f);
 				Assert.Equal(new[] { 0.75f, 0f, 0f, 1f }, Raw.GetFloats(CURRENT_TEXTURE_COORDS)[..4]);
 				gl.Indexu(5);
@@ -123,16 +119,16 @@ namespace GLDotNet.Tests
 					gl.EnableClientState(EnableCap.VertexArray);
 					gl.EnableClientState(EnableCap.ColorArray);
 					gl.DrawElement(BeginMode.TriangleFan, 4, DrawElementsType.UnsignedByte, (IntPtr)a);
-					Assert.Equal(Green, Host.Pixel(64, 64));
-					Assert.Equal(Black, Host.Pixel(192, 192));
+					Assert.Equal(Host.Green, Host.Pixel(64, 64));
+					Assert.Equal(Host.Black, Host.Pixel(192, 192));
 					gl.DrawRangeElement(BeginMode.TriangleFan, 4, 7, 4, DrawElementsType.UnsignedByte, (IntPtr)b);
-					Assert.Equal(Green, Host.Pixel(192, 192));
+					Assert.Equal(Host.Green, Host.Pixel(192, 192));
 					Raw.Clear(Raw.COLOR_BUFFER_BIT);
 					gl.Begin(BeginMode.Quads);
 					for (var i = 4; i < 8; i++) gl.ArrayElement(i);
 					gl.End();
-					Assert.Equal(Black, Host.Pixel(64, 64));
-					Assert.Equal(Green, Host.Pixel(192, 192));
+					Assert.Equal(Host.Black, Host.Pixel(64, 64));
+					Assert.Equal(Host.Green, Host.Pixel(192, 192));
 
 					IntPtr pointer;
 					gl.GetPointer(GetPointervPName.VertexArrayPointer, (IntPtr)(&pointer));
@@ -166,7 +162,7 @@ namespace GLDotNet.Tests
 						gl.InterleavedArrays(InterleavedArrayFormat.C4ubV3f, 0, (IntPtr)data);
 						gl.DrawElement(BeginMode.TriangleFan, 4, DrawElementsType.UnsignedByte, (IntPtr)a);
 					}
-					Assert.Equal(Green, Host.Pixel(64, 192));
+					Assert.Equal(Host.Green, Host.Pixel(64, 192));
 				}
 			}
 		}

@@ -22,24 +22,15 @@ namespace GLDotNet.Tests
 		const uint ATOMIC_COUNTER_BUFFER_DATA_SIZE = 0x92C4, TEXTURE_INTERNAL_FORMAT = 0x1003, TEXTURE_IMMUTABLE_FORMAT = 0x912F, INTERNALFORMAT_SUPPORTED = 0x826F;
 		const uint MAX_WIDTH = 0x827E, MAX_TEXTURE_SIZE = 0x0D33, FRAMEBUFFER = 0x8D40, FRAMEBUFFER_DEFAULT_WIDTH = 0x9310, VERTEX_BINDING_DIVISOR = 0x82D6;
 
-		static readonly byte[] Green = { 0, 255, 0, 255 }, Black = { 0, 0, 0, 255 };
 		static readonly float[] Screen = { -1, -1, 3, -1, -1, 3 };
 
 		const string Green430 = "#version 430 core\nout vec4 color;\nvoid main() { color = vec4(0.0, 1.0, 0.0, 1.0); }\n";
 		const string Position430 = "#version 430 core\nlayout(location = 0) in vec2 position;\nvoid main() { gl_Position = vec4(position, 0.0, 1.0); }\n";
 
-		static Host Cleared(int major, int minor)
-		{
-			var host = new Host(major, minor);
-			Raw.ClearColor(0f, 0f, 0f, 1f);
-			Raw.Clear(Raw.COLOR_BUFFER_BIT);
-			return host;
-		}
-
 		[Fact]
 		public void TransformFeedbackCapturesWhileNotPausedAndDrawsWhatItCaptured()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				var program = Raw.CreateProgram();
@@ -90,7 +81,7 @@ namespace GLDotNet.Tests
 				{
 					Raw.Clear(Raw.COLOR_BUFFER_BIT);
 					draw();
-					Assert.Equal(Green, Host.Pixel(128, 128));
+					Assert.Equal(Host.Green, Host.Pixel(128, 128));
 				}
 			}
 		}
@@ -98,7 +89,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void ViewportScissorAndDepthRangeArraysAreSetPerIndex()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				var floats = new float[4];
@@ -129,7 +120,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void BaseInstanceDrawsTakeTheirInstancedAttributesFromTheBaseInstance()
 		{
-			using (var host = Cleared(2, 1))
+			using (var host = Host.Cleared(2, 1))
 			{
 				var gl = host.GL;
 				gl.UseProgram(Raw.Program(gl,
@@ -147,14 +138,14 @@ namespace GLDotNet.Tests
 					gl.EnableVertexAttribArray(0);
 					gl.EnableVertexAttribArray(1);
 					gl.DrawArraysInstancedBaseInstance(TRIANGLES, 0, 3, 1, 1);
-					Assert.Equal(Green, Host.Pixel(10, 10));
+					Assert.Equal(Host.Green, Host.Pixel(10, 10));
 					Raw.Clear(Raw.COLOR_BUFFER_BIT);
 					gl.DrawElementsInstancedBaseInstance(TRIANGLES, 3, UNSIGNED_SHORT, new ushort[] { 0, 1, 2 }, 1, 1);
-					Assert.Equal(Green, Host.Pixel(10, 10));
+					Assert.Equal(Host.Green, Host.Pixel(10, 10));
 					Raw.Clear(Raw.COLOR_BUFFER_BIT);
 					gl.DrawElementsInstancedBaseVertexBaseInstance(TRIANGLES, 3, UNSIGNED_SHORT, new ushort[] { 0, 1, 2 }, 1, 3, 1);
-					Assert.Equal(Black, Host.Pixel(10, 10));
-					Assert.Equal(Green, Host.Pixel(245, 245));
+					Assert.Equal(Host.Black, Host.Pixel(10, 10));
+					Assert.Equal(Host.Green, Host.Pixel(245, 245));
 				}
 			}
 		}
@@ -162,7 +153,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void DebugMessagesAndGroupsAreLoggedAndObjectsAndSyncsLabelled()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				Raw.Enable(DEBUG_OUTPUT);
@@ -196,7 +187,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void AComputeShaderWritesAnImageAndCountsInABufferClearedByTheLibrary()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				var error = Assert.Throws<GLDotNetException>(() => gl.DispatchCompute(1, 1, 1));
@@ -216,7 +207,7 @@ namespace GLDotNet.Tests
 				gl.MemoryBarrier(TEXTURE_UPDATE_BARRIER_BIT | BUFFER_UPDATE_BARRIER_BIT);
 				var image = new byte[4 * 4 * 4];
 				Raw.GetTexImage(TEXTURE_2D, 0, Raw.RGBA, Raw.UNSIGNED_BYTE, image);
-				for (var i = 0; i < image.Length; i += 4) Assert.Equal(Green, image[i..(i + 4)]);
+				for (var i = 0; i < image.Length; i += 4) Assert.Equal(Host.Green, image[i..(i + 4)]);
 				Assert.Equal(16u, Counter());
 				Raw.Buffer(DISPATCH_INDIRECT_BUFFER, new uint[] { 2, 1, 1 });
 				gl.DispatchComputeIndirect(IntPtr.Zero);
@@ -240,7 +231,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void StorageViewsAndCopiesKeepTheirFormatsAndImages()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				var textures = new uint[5];
@@ -295,7 +286,7 @@ namespace GLDotNet.Tests
 		[Fact]
 		public void VertexAttributesDrawFromTheBufferOfTheirBinding()
 		{
-			using (var host = Cleared(4, 3))
+			using (var host = Host.Cleared(4, 3))
 			{
 				var gl = host.GL;
 				gl.UseProgram(Raw.Program(gl, (VERTEX_SHADER, Position430), (FRAGMENT_SHADER, Green430)));
@@ -306,7 +297,7 @@ namespace GLDotNet.Tests
 				gl.VertexAttribBinding(0, 2);
 				gl.EnableVertexAttribArray(0);
 				Raw.DrawArrays(TRIANGLES, 0, 3);
-				Assert.Equal(Green, Host.Pixel(128, 128));
+				Assert.Equal(Host.Green, Host.Pixel(128, 128));
 
 				gl.VertexAttribIFormat(1, 2, INT, 4);
 				gl.VertexAttribLFormat(3, 1, DOUBLE, 8);

@@ -21,11 +21,24 @@ namespace GLDotNet.Tests
 		public readonly WGLContext Wgl;
 		public readonly GLContext GL;
 
+		public static readonly byte[] Green = { 0, 255, 0, 255 }, Black = { 0, 0, 0, 255 };
+
 		public Host(int major, int minor)
 		{
 			DC = NewDC();
 			Wgl = new WGLContext(DC, major, minor);
 			GL = new GLContext(Wgl);
+		}
+
+		/// <summary>
+		/// A host whose DC is cleared to opaque black.
+		/// </summary>
+		public static Host Cleared(int major, int minor)
+		{
+			var host = new Host(major, minor);
+			Raw.ClearColor(0f, 0f, 0f, 1f);
+			Raw.Clear(Raw.COLOR_BUFFER_BIT);
+			return host;
 		}
 
 		/// <summary>
