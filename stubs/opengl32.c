@@ -391,8 +391,10 @@ BOOL wglGetPixelFormatAttribivARB(HDC hdc, int format, int plane, unsigned int c
 {
     unsigned int i;
 
+    if (plane != 0)
+        return FALSE;
     for (i = 0; i < count; i++)
-        if (plane != 0 || !format_attrib(format, attribs[i], &values[i]))
+        if (!format_attrib(format, attribs[i], &values[i]))
             return FALSE;
     return TRUE;
 }
@@ -403,8 +405,10 @@ BOOL wglGetPixelFormatAttribfvARB(HDC hdc, int format, int plane, unsigned int c
     unsigned int i;
     int value;
 
+    if (plane != 0)
+        return FALSE;
     for (i = 0; i < count; i++) {
-        if (plane != 0 || !format_attrib(format, attribs[i], &value))
+        if (!format_attrib(format, attribs[i], &value))
             return FALSE;
         values[i] = value;
     }
