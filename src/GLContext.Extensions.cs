@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -234,21 +235,18 @@ namespace GLDotNet
         ///   <para>Main entry point to the native GL function 'glDrawElementsInstancedBaseInstance'.</para>
         ///   <para>GL.Arb.BaseInstance is an alias for GL.BaseInstance.</para>
         /// </remarks>
-        public void DrawElementsInstancedBaseInstance<T>(UInt32 mode, Int32 count, UInt32 type, ref T indices, Int32 instancecount, UInt32 baseinstance) where T : struct
+        public unsafe void DrawElementsInstancedBaseInstance<T>(UInt32 mode, Int32 count, UInt32 type, ref T indices, Int32 instancecount, UInt32 baseinstance) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseInstance);
-            // The ref overload pins indices through GCHandle.Alloc, which takes the value as an
-            // object.
-            GCHandle indices_ptr = GCHandle.Alloc(indices, GCHandleType.Pinned);
-            try
+            // The ref overload pins the caller's own variable, the first of its contiguous indices.
+            fixed (byte* indices_ptr = &Unsafe.As<T, byte>(ref indices))
             {
                 if (_DrawElementsInstancedBaseInstance == null)
                 {
                     _DrawElementsInstancedBaseInstance = (GLNative.DrawElementsInstancedBaseInstance)LoadExtensionFunction<GLNative.DrawElementsInstancedBaseInstance>();
                 }
-                _DrawElementsInstancedBaseInstance(mode, count, type, indices_ptr.AddrOfPinnedObject(), instancecount, baseinstance);
+                _DrawElementsInstancedBaseInstance(mode, count, type, (IntPtr)indices_ptr, instancecount, baseinstance);
             }
-            finally { indices_ptr.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseInstance);
         }
 
@@ -284,19 +282,17 @@ namespace GLDotNet
         ///   <para>Main entry point to the native GL function 'glDrawElementsInstancedBaseVertexBaseInstance'.</para>
         ///   <para>GL.Arb.BaseInstance is an alias for GL.BaseInstance.</para>
         /// </remarks>
-        public void DrawElementsInstancedBaseVertexBaseInstance<T>(UInt32 mode, Int32 count, UInt32 type, ref T indices, Int32 instancecount, Int32 basevertex, UInt32 baseinstance) where T : struct
+        public unsafe void DrawElementsInstancedBaseVertexBaseInstance<T>(UInt32 mode, Int32 count, UInt32 type, ref T indices, Int32 instancecount, Int32 basevertex, UInt32 baseinstance) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseVertexBaseInstance);
-            GCHandle indices_ptr = GCHandle.Alloc(indices, GCHandleType.Pinned);
-            try
+            fixed (byte* indices_ptr = &Unsafe.As<T, byte>(ref indices))
             {
                 if (_DrawElementsInstancedBaseVertexBaseInstance == null)
                 {
                     _DrawElementsInstancedBaseVertexBaseInstance = (GLNative.DrawElementsInstancedBaseVertexBaseInstance)LoadExtensionFunction<GLNative.DrawElementsInstancedBaseVertexBaseInstance>();
                 }
-                _DrawElementsInstancedBaseVertexBaseInstance(mode, count, type, indices_ptr.AddrOfPinnedObject(), instancecount, basevertex, baseinstance);
+                _DrawElementsInstancedBaseVertexBaseInstance(mode, count, type, (IntPtr)indices_ptr, instancecount, basevertex, baseinstance);
             }
-            finally { indices_ptr.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseVertexBaseInstance);
         }
 

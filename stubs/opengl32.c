@@ -455,7 +455,7 @@ BOOL wglChoosePixelFormatARB(HDC hdc, const int *int_attribs, const float *float
     }
     for (i = 0; i < n && i < (int)max_formats; i++)
         formats[i] = chosen[i];
-    *count = n;
+    *count = i;
     return TRUE;
 }
 

@@ -146,6 +146,15 @@ namespace GLDotNet.Tests
 					gl.DrawElementsInstancedBaseVertexBaseInstance(TRIANGLES, 3, UNSIGNED_SHORT, new ushort[] { 0, 1, 2 }, 1, 3, 1);
 					Assert.Equal(Host.Black, Host.Pixel(10, 10));
 					Assert.Equal(Host.Green, Host.Pixel(245, 245));
+					// The ref forms read the caller's indices from the first one on.
+					ushort[] upper = { 3, 4, 5 }, lower = { 0, 1, 2 };
+					Raw.Clear(Raw.COLOR_BUFFER_BIT);
+					gl.DrawElementsInstancedBaseInstance(TRIANGLES, 3, UNSIGNED_SHORT, ref upper[0], 1, 1);
+					Assert.Equal(Host.Green, Host.Pixel(245, 245));
+					Raw.Clear(Raw.COLOR_BUFFER_BIT);
+					gl.DrawElementsInstancedBaseVertexBaseInstance(TRIANGLES, 3, UNSIGNED_SHORT, ref lower[0], 1, 3, 1);
+					Assert.Equal(Host.Black, Host.Pixel(10, 10));
+					Assert.Equal(Host.Green, Host.Pixel(245, 245));
 				}
 			}
 		}
