@@ -276,16 +276,8 @@ namespace GLDotNet
             T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.ColorPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.ColorPointer(size, (uint)type, stride,
-                    pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.ColorPointer(size, (uint)type, stride,
+                PinClientArray(GLNativeFunctions.ColorPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.ColorPointer);
         }
 
@@ -309,15 +301,7 @@ namespace GLDotNet
         public void EdgeFlagPointer<T>(Int32 stride, T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.EdgeFlagPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.EdgeFlagPointer(stride, pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.EdgeFlagPointer(stride, PinClientArray(GLNativeFunctions.EdgeFlagPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.EdgeFlagPointer);
         }
 
@@ -340,15 +324,7 @@ namespace GLDotNet
             T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.IndexPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.IndexPointer((uint)type, stride, pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.IndexPointer((uint)type, stride, PinClientArray(GLNativeFunctions.IndexPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.IndexPointer);
         }
 
@@ -364,15 +340,7 @@ namespace GLDotNet
             Int32 stride, T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.InterleavedArrays);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.InterleavedArrays((uint)format, stride, pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.InterleavedArrays((uint)format, stride, PinClientArray(GLNativeFunctions.InterleavedArrays, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.InterleavedArrays);
         }
 
@@ -389,15 +357,7 @@ namespace GLDotNet
             T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.NormalPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.NormalPointer((uint)type, stride, pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.NormalPointer((uint)type, stride, PinClientArray(GLNativeFunctions.NormalPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.NormalPointer);
         }
 
@@ -416,16 +376,8 @@ namespace GLDotNet
             T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.TexCoordPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.TexCoordPointer(size, (uint)type, stride,
-                    pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.TexCoordPointer(size, (uint)type, stride,
+                PinClientArray(GLNativeFunctions.TexCoordPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.TexCoordPointer);
         }
 
@@ -445,15 +397,7 @@ namespace GLDotNet
             T[] pointer) where T : struct
         {
             BeforeNativeFunctionCall(GLNativeFunctions.VertexPointer);
-            GCHandle pin = GCHandle.Alloc(pointer, GCHandleType.Pinned);
-            try
-            {
-                GLNative.VertexPointer(size, (uint)type, stride, pin.AddrOfPinnedObject());
-            }
-            finally
-            {
-                pin.Free();
-            }
+            GLNative.VertexPointer(size, (uint)type, stride, PinClientArray(GLNativeFunctions.VertexPointer, pointer));
             AfterNativeFunctionCall(GLNativeFunctions.VertexPointer);
         }
 

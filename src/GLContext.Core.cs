@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 namespace GLDotNet
 {
@@ -14,6 +16,15 @@ namespace GLDotNet
 		/// Set by the hooks from Begin until End, while GL forbids glGetError.
 		/// </summary>
 		private bool insideBeginEnd;
+
+		private const uint CLIENT_ACTIVE_TEXTURE = 0x84E1;
+
+		/// <summary>
+		/// The client arrays handed in as T[], pinned while GL keeps their address: each until the
+		/// same wrapper sets its pointer again (on the same client texture unit, for the two that
+		/// set texture coordinates), or the context is disposed.
+		/// </summary>
+		private readonly Dictionary<(GLNativeFunctions, int), GCHandle> clientArrays = new Dictionary<(GLNativeFunctions, int), GCHandle>();
 
 		public GLContext(INativeContext nativeContext)
 		{
@@ -46,9 +57,21 @@ namespace GLDotNet
 				);
 		}
 
+		private IntPtr PinClientArray(GLNativeFunctions function, object array)
+		{
+			var unit = 0;
+			if (function == GLNativeFunctions.TexCoordPointer || function == GLNativeFunctions.InterleavedArrays)
+				GLNative.GetIntegerv(CLIENT_ACTIVE_TEXTURE, out unit);
+			var pin = GCHandle.Alloc(array, GCHandleType.Pinned);
+			if (clientArrays.TryGetValue((function, unit), out var previous)) previous.Free();
+			clientArrays[(function, unit)] = pin;
+			return pin.AddrOfPinnedObject();
+		}
+
 		protected override void DisposeManagedResources()
 		{
-			//Nothing to do here
+			foreach (var pin in clientArrays.Values) pin.Free();
+			clientArrays.Clear();
 		}
 
 		/// <summary>

@@ -61,6 +61,8 @@ namespace GLDotNet
 		public static extern void Fogiv(uint pname, int* @params);
 		[DllImport(Library, EntryPoint = "glGenTextures")]
 		public static extern void GenTextures(int n, uint* textures);
+		[DllImport(Library, EntryPoint = "glGetIntegerv")]
+		public static extern void GetIntegerv(uint pname, out int data);
 		[DllImport(Library, EntryPoint = "glGetPointerv")]
 		public static extern void GetPointerv(uint pname, IntPtr @params);
 		[DllImport(Library, EntryPoint = "glIndexPointer")]

@@ -340,13 +340,19 @@ namespace GLDotNet
 			// the attribute-based function on first use. Called after the release below, the
 			// lookup returns zero and LoadExtensionFunction throws. Passing IntPtr.Zero as the
 			// share context means the new context shares no objects with any other.
-			this.hRC = CreateContextAttribsARB(this.hDC, IntPtr.Zero, attribs);
-
-			// The temporary context is released before it is deleted, so the calling thread is
-			// never left holding a deleted context as current. After this only the field hRC is
-			// owned by this object.
-			MakeCurrent(IntPtr.Zero, IntPtr.Zero);
-			DeleteContext(hRC);
+			try
+			{
+				this.hRC = CreateContextAttribsARB(this.hDC, IntPtr.Zero, attribs);
+			}
+			finally
+			{
+				// The temporary context is released before it is deleted, so the calling thread is
+				// never left holding a deleted context as current, even when the versioned context
+				// could not be requested. After this only the field hRC is owned by this object.
+				MakeCurrent(IntPtr.Zero, IntPtr.Zero);
+				DeleteContext(hRC);
+			}
+			if (this.hRC == IntPtr.Zero) throw new GLDotNetException("Unable to create render context.");
 
 			// From here on the new context is current on the calling thread, and GL calls that
 			// rely on it must be made from that thread.

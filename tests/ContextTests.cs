@@ -31,6 +31,13 @@ namespace GLDotNet.Tests
 		}
 
 		[Fact]
+		public void AVersionTheDriverRefusesIsReportedAndLeavesNoContextCurrent()
+		{
+			Assert.Throws<GLDotNetException>(() => new WGLContext(Host.NewDC(), 9, 9));
+			Assert.Equal(IntPtr.Zero, WGLNative.GetCurrentContext());
+		}
+
+		[Fact]
 		public void AGLErrorIsReportedAgainstTheWrapperThatCausedItAndThenCleared()
 		{
 			using (var host = new Host(2, 1))

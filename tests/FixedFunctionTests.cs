@@ -163,6 +163,15 @@ namespace GLDotNet.Tests
 						gl.DrawElement(BeginMode.TriangleFan, 4, DrawElementsType.UnsignedByte, (IntPtr)a);
 					}
 					Assert.Equal(Host.Green, Host.Pixel(64, 192));
+
+					// Arrays handed in as T[] stay where GL reads them, through a compacting collection.
+					Raw.Clear(Raw.COLOR_BUFFER_BIT);
+					gl.VertexPointer(2, VertexPointerType.Float, 0, (float[])vertices.Clone());
+					gl.ColorPointer(3, ColorPointerType.UnsignedByte, 0, (byte[])colors.Clone());
+					GC.Collect(2, GCCollectionMode.Forced, true, true);
+					for (var i = 0; i < 100000; i++) GC.KeepAlive(new byte[1000]);
+					gl.DrawElement(BeginMode.TriangleFan, 4, DrawElementsType.UnsignedByte, (IntPtr)b);
+					Assert.Equal(Host.Green, Host.Pixel(192, 192));
 				}
 			}
 		}
