@@ -258,7 +258,7 @@ namespace GLDotNet
         {
             BeforeNativeFunctionCall(GLNativeFunctions.IsTexture);
             // The native return value is converted to a managed bool.
-            bool retValue = (bool)GLNative.IsTexture(texture);
+            bool retValue = GLNative.IsTexture(texture);
             AfterNativeFunctionCall(GLNativeFunctions.IsTexture);
             return retValue;
         }
@@ -426,7 +426,7 @@ namespace GLDotNet
             {
                 fixed (bool* residences2 = residences)
                 {
-                    retValue = (bool)GLNative.AreTexturesResident(n, textures2, residences2);
+                    retValue = GLNative.AreTexturesResident(n, textures2, residences2);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.AreTexturesResident);
@@ -448,7 +448,7 @@ namespace GLDotNet
             {
                 fixed (bool* residences1 = &residences)
                 {
-                    retValue = (bool)GLNative.AreTexturesResident(n, textures1, residences1);
+                    retValue = GLNative.AreTexturesResident(n, textures1, residences1);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.AreTexturesResident);

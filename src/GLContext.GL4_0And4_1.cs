@@ -25,7 +25,7 @@ namespace GLDotNet
 				if (_GenTransformFeedbacks == null) {
 					this._GenTransformFeedbacks = (GLNative.GenTransformFeedbacks)LoadExtensionFunction<GLNative.GenTransformFeedbacks> ();
 				}
-				this._GenTransformFeedbacks ((Int32)@n, (UInt32 *)p_ids);
+				this._GenTransformFeedbacks (@n, p_ids);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GenTransformFeedbacks);
 		}
@@ -40,7 +40,7 @@ namespace GLDotNet
 			}
 			// The result is held in a local so the after hook runs before the value is returned.
 			bool retValue;
-			retValue = this._IsTransformFeedback ((UInt32)@id);
+			retValue = this._IsTransformFeedback (@id);
 			this.AfterNativeFunctionCall (GLNativeFunctions.IsTransformFeedback);
 			return retValue;
 		}
@@ -77,7 +77,7 @@ namespace GLDotNet
 			if (_DrawTransformFeedback == null) {
 				this._DrawTransformFeedback = (GLNative.DrawTransformFeedback)LoadExtensionFunction<GLNative.DrawTransformFeedback> ();
 			}
-			this._DrawTransformFeedback ((UInt32)@mode, (UInt32)@id);
+			this._DrawTransformFeedback (@mode, @id);
 			this.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedback);
 		}
 		/// <summary>
@@ -89,7 +89,7 @@ namespace GLDotNet
 			if (_DrawTransformFeedbackStream == null) {
 				this._DrawTransformFeedbackStream = (GLNative.DrawTransformFeedbackStream)LoadExtensionFunction<GLNative.DrawTransformFeedbackStream> ();
 			}
-			this._DrawTransformFeedbackStream ((UInt32)@mode, (UInt32)@id, (UInt32)@stream);
+			this._DrawTransformFeedbackStream (@mode, @id, @stream);
 			this.AfterNativeFunctionCall (GLNativeFunctions.DrawTransformFeedbackStream);
 		}
 		/// <summary>
@@ -101,7 +101,7 @@ namespace GLDotNet
 			if (_BeginQueryIndexed == null) {
 				this._BeginQueryIndexed = (GLNative.BeginQueryIndexed)LoadExtensionFunction<GLNative.BeginQueryIndexed> ();
 			}
-			this._BeginQueryIndexed ((UInt32)@target, (UInt32)@index, (UInt32)@id);
+			this._BeginQueryIndexed (@target, @index, @id);
 			this.AfterNativeFunctionCall (GLNativeFunctions.BeginQueryIndexed);
 		}
 		/// <summary>
@@ -113,7 +113,7 @@ namespace GLDotNet
 			if (_EndQueryIndexed == null) {
 				this._EndQueryIndexed = (GLNative.EndQueryIndexed)LoadExtensionFunction<GLNative.EndQueryIndexed> ();
 			}
-			this._EndQueryIndexed ((UInt32)@target, (UInt32)@index);
+			this._EndQueryIndexed (@target, @index);
 			this.AfterNativeFunctionCall (GLNativeFunctions.EndQueryIndexed);
 		}
 		/// <summary>
@@ -129,7 +129,7 @@ namespace GLDotNet
 				if (_GetQueryIndexediv == null) {
 					this._GetQueryIndexediv = (GLNative.GetQueryIndexediv)LoadExtensionFunction<GLNative.GetQueryIndexediv> ();
 				}
-				this._GetQueryIndexediv ((UInt32)@target, (UInt32)@index, (UInt32)@pname, (Int32 *)p_params);
+				this._GetQueryIndexediv (@target, @index, @pname, p_params);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GetQueryIndexediv);
 		}
@@ -156,9 +156,8 @@ namespace GLDotNet
 				if (_ShaderBinary == null) {
 					this._ShaderBinary = (GLNative.ShaderBinary)LoadExtensionFunction<GLNative.ShaderBinary> ();
 				}
-				// The ToPointer call followed by the IntPtr cast passes the same address through
-				// unchanged. The memory behind binary must stay valid for the length of this call.
-				this._ShaderBinary ((Int32)@count, (UInt32 *)p_shaders, (UInt32)@binaryformat, (IntPtr)binary.ToPointer (), (Int32)@length);
+				// The memory behind binary must stay valid for the length of this call.
+				this._ShaderBinary (@count, p_shaders, @binaryformat, binary, @length);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 		}
@@ -173,7 +172,7 @@ namespace GLDotNet
 				if (_ShaderBinary == null) {
 					this._ShaderBinary = (GLNative.ShaderBinary)LoadExtensionFunction<GLNative.ShaderBinary> ();
 				}
-				this._ShaderBinary ((Int32)@count, (UInt32 *)p_shaders, (UInt32)@binaryformat, (IntPtr)binary.ToPointer (), (Int32)@length);
+				this._ShaderBinary (@count, p_shaders, @binaryformat, binary, @length);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ShaderBinary);
 		}
@@ -191,7 +190,7 @@ namespace GLDotNet
 					if (_GetShaderPrecisionFormat == null) {
 						this._GetShaderPrecisionFormat = (GLNative.GetShaderPrecisionFormat)LoadExtensionFunction<GLNative.GetShaderPrecisionFormat> ();
 					}
-					this._GetShaderPrecisionFormat ((UInt32)@shadertype, (UInt32)@precisiontype, (Int32 *)p_range, (Int32 *)p_precision);
+					this._GetShaderPrecisionFormat (@shadertype, @precisiontype, p_range, p_precision);
 				}
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GetShaderPrecisionFormat);
@@ -207,7 +206,7 @@ namespace GLDotNet
 			if (_DepthRangef == null) {
 				this._DepthRangef = (GLNative.DepthRangef)LoadExtensionFunction<GLNative.DepthRangef> ();
 			}
-			this._DepthRangef ((Single)@n, (Single)@f);
+			this._DepthRangef (@n, @f);
 			this.AfterNativeFunctionCall (GLNativeFunctions.DepthRangef);
 		}
 		/// <summary>
@@ -219,7 +218,7 @@ namespace GLDotNet
 			if (_ClearDepthf == null) {
 				this._ClearDepthf = (GLNative.ClearDepthf)LoadExtensionFunction<GLNative.ClearDepthf> ();
 			}
-			this._ClearDepthf ((Single)@d);
+			this._ClearDepthf (@d);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ClearDepthf);
 		}
 		/// <summary>
@@ -240,7 +239,7 @@ namespace GLDotNet
 						if (_GetProgramBinary == null) {
 							this._GetProgramBinary = (GLNative.GetProgramBinary)LoadExtensionFunction<GLNative.GetProgramBinary> ();
 						}
-						this._GetProgramBinary ((UInt32)@program, (Int32)@bufSize, (Int32 *)p_length, (UInt32 *)p_binaryFormat, (IntPtr)l_binary.AddrOfPinnedObject ());
+						this._GetProgramBinary (@program, @bufSize, p_length, p_binaryFormat, l_binary.AddrOfPinnedObject ());
 					} finally {
 						l_binary.Free ();
 					}
@@ -260,7 +259,7 @@ namespace GLDotNet
 					if (_GetProgramBinary == null) {
 						this._GetProgramBinary = (GLNative.GetProgramBinary)LoadExtensionFunction<GLNative.GetProgramBinary> ();
 					}
-					this._GetProgramBinary ((UInt32)@program, (Int32)@bufSize, (Int32 *)p_length, (UInt32 *)p_binaryFormat, (IntPtr)binary);
+					this._GetProgramBinary (@program, @bufSize, p_length, p_binaryFormat, binary);
 				}
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GetProgramBinary);
@@ -275,7 +274,7 @@ namespace GLDotNet
 			if (_ProgramBinary == null) {
 				this._ProgramBinary = (GLNative.ProgramBinary)LoadExtensionFunction<GLNative.ProgramBinary> ();
 			}
-			this._ProgramBinary ((UInt32)@program, (UInt32)@binaryFormat, (IntPtr)binary, (Int32)@length);
+			this._ProgramBinary (@program, @binaryFormat, binary, @length);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramBinary);
 		}
 		/// <summary>
@@ -288,7 +287,7 @@ namespace GLDotNet
 			if (_ProgramParameteri == null) {
 				this._ProgramParameteri = (GLNative.ProgramParameteri)LoadExtensionFunction<GLNative.ProgramParameteri> ();
 			}
-			this._ProgramParameteri ((UInt32)@program, (UInt32)@pname, (Int32)@value);
+			this._ProgramParameteri (@program, (UInt32)@pname, @value);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramParameteri);
 		}
 		/// <summary>
@@ -300,7 +299,7 @@ namespace GLDotNet
 			if (_UseProgramStages == null) {
 				this._UseProgramStages = (GLNative.UseProgramStages)LoadExtensionFunction<GLNative.UseProgramStages> ();
 			}
-			this._UseProgramStages ((UInt32)@pipeline, (UInt32)@stages, (UInt32)@program);
+			this._UseProgramStages (@pipeline, @stages, @program);
 			this.AfterNativeFunctionCall (GLNativeFunctions.UseProgramStages);
 		}
 		/// <summary>
@@ -312,7 +311,7 @@ namespace GLDotNet
 			if (_ActiveShaderProgram == null) {
 				this._ActiveShaderProgram = (GLNative.ActiveShaderProgram)LoadExtensionFunction<GLNative.ActiveShaderProgram> ();
 			}
-			this._ActiveShaderProgram ((UInt32)@pipeline, (UInt32)@program);
+			this._ActiveShaderProgram (@pipeline, @program);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ActiveShaderProgram);
 		}
 		/// <summary>
@@ -327,7 +326,7 @@ namespace GLDotNet
 			UInt32 retValue;
 			// The returned value is a program name; the driver does not raise an exception on
 			// failure, so failures show up through the after hook or the GL error state, not here.
-			retValue = this._CreateShaderProgramv ((UInt32)@type, (Int32)@count, (System.String [])strings);
+			retValue = this._CreateShaderProgramv (@type, @count, strings);
 			this.AfterNativeFunctionCall (GLNativeFunctions.CreateShaderProgramv);
 			return retValue;
 		}
@@ -337,7 +336,7 @@ namespace GLDotNet
 			if (_BindProgramPipeline == null) {
 				this._BindProgramPipeline = (GLNative.BindProgramPipeline)LoadExtensionFunction<GLNative.BindProgramPipeline> ();
 			}
-			this._BindProgramPipeline ((UInt32)@pipeline);
+			this._BindProgramPipeline (@pipeline);
 			this.AfterNativeFunctionCall (GLNativeFunctions.BindProgramPipeline);
 		}
 		/// <summary>
@@ -351,7 +350,7 @@ namespace GLDotNet
 				if (_DeleteProgramPipelines == null) {
 					this._DeleteProgramPipelines = (GLNative.DeleteProgramPipelines)LoadExtensionFunction<GLNative.DeleteProgramPipelines> ();
 				}
-				this._DeleteProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
+				this._DeleteProgramPipelines (@n, p_pipelines);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 		}
@@ -365,7 +364,7 @@ namespace GLDotNet
 				if (_DeleteProgramPipelines == null) {
 					this._DeleteProgramPipelines = (GLNative.DeleteProgramPipelines)LoadExtensionFunction<GLNative.DeleteProgramPipelines> ();
 				}
-				this._DeleteProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
+				this._DeleteProgramPipelines (@n, p_pipelines);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.DeleteProgramPipelines);
 		}
@@ -380,7 +379,7 @@ namespace GLDotNet
 				if (_GenProgramPipelines == null) {
 					this._GenProgramPipelines = (GLNative.GenProgramPipelines)LoadExtensionFunction<GLNative.GenProgramPipelines> ();
 				}
-				this._GenProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
+				this._GenProgramPipelines (@n, p_pipelines);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 		}
@@ -394,7 +393,7 @@ namespace GLDotNet
 				if (_GenProgramPipelines == null) {
 					this._GenProgramPipelines = (GLNative.GenProgramPipelines)LoadExtensionFunction<GLNative.GenProgramPipelines> ();
 				}
-				this._GenProgramPipelines ((Int32)@n, (UInt32 *)p_pipelines);
+				this._GenProgramPipelines (@n, p_pipelines);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GenProgramPipelines);
 		}
@@ -405,7 +404,7 @@ namespace GLDotNet
 				this._IsProgramPipeline = (GLNative.IsProgramPipeline)LoadExtensionFunction<GLNative.IsProgramPipeline> ();
 			}
 			bool retValue;
-			retValue = this._IsProgramPipeline ((UInt32)@pipeline);
+			retValue = this._IsProgramPipeline (@pipeline);
 			this.AfterNativeFunctionCall (GLNativeFunctions.IsProgramPipeline);
 			return retValue;
 		}
@@ -419,7 +418,7 @@ namespace GLDotNet
 				if (_GetProgramPipelineiv == null) {
 					this._GetProgramPipelineiv = (GLNative.GetProgramPipelineiv)LoadExtensionFunction<GLNative.GetProgramPipelineiv> ();
 				}
-				this._GetProgramPipelineiv ((UInt32)@pipeline, (UInt32)@pname, (Int32 *)p_params);
+				this._GetProgramPipelineiv (@pipeline, @pname, p_params);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.GetProgramPipelineiv);
 		}
@@ -432,7 +431,7 @@ namespace GLDotNet
 			if (_ProgramUniform1i == null) {
 				this._ProgramUniform1i = (GLNative.ProgramUniform1i)LoadExtensionFunction<GLNative.ProgramUniform1i> ();
 			}
-			this._ProgramUniform1i ((UInt32)@program, (Int32)@location, (Int32)@v0);
+			this._ProgramUniform1i (@program, @location, @v0);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1i);
 		}
 		/// <summary>
@@ -445,7 +444,7 @@ namespace GLDotNet
 				if (_ProgramUniform1iv == null) {
 					this._ProgramUniform1iv = (GLNative.ProgramUniform1iv)LoadExtensionFunction<GLNative.ProgramUniform1iv> ();
 				}
-				this._ProgramUniform1iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
+				this._ProgramUniform1iv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1iv);
 		}
@@ -458,7 +457,7 @@ namespace GLDotNet
 			if (_ProgramUniform1f == null) {
 				this._ProgramUniform1f = (GLNative.ProgramUniform1f)LoadExtensionFunction<GLNative.ProgramUniform1f> ();
 			}
-			this._ProgramUniform1f ((UInt32)@program, (Int32)@location, (Single)@v0);
+			this._ProgramUniform1f (@program, @location, @v0);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1f);
 		}
 		/// <summary>
@@ -471,7 +470,7 @@ namespace GLDotNet
 				if (_ProgramUniform1fv == null) {
 					this._ProgramUniform1fv = (GLNative.ProgramUniform1fv)LoadExtensionFunction<GLNative.ProgramUniform1fv> ();
 				}
-				this._ProgramUniform1fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
+				this._ProgramUniform1fv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1fv);
 		}
@@ -484,7 +483,7 @@ namespace GLDotNet
 			if (_ProgramUniform1d == null) {
 				this._ProgramUniform1d = (GLNative.ProgramUniform1d)LoadExtensionFunction<GLNative.ProgramUniform1d> ();
 			}
-			this._ProgramUniform1d ((UInt32)@program, (Int32)@location, (Double)@v0);
+			this._ProgramUniform1d (@program, @location, @v0);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1d);
 		}
 		/// <summary>
@@ -497,7 +496,7 @@ namespace GLDotNet
 				if (_ProgramUniform1dv == null) {
 					this._ProgramUniform1dv = (GLNative.ProgramUniform1dv)LoadExtensionFunction<GLNative.ProgramUniform1dv> ();
 				}
-				this._ProgramUniform1dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
+				this._ProgramUniform1dv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1dv);
 		}
@@ -510,7 +509,7 @@ namespace GLDotNet
 			if (_ProgramUniform1ui == null) {
 				this._ProgramUniform1ui = (GLNative.ProgramUniform1ui)LoadExtensionFunction<GLNative.ProgramUniform1ui> ();
 			}
-			this._ProgramUniform1ui ((UInt32)@program, (Int32)@location, (UInt32)@v0);
+			this._ProgramUniform1ui (@program, @location, @v0);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1ui);
 		}
 		/// <summary>
@@ -523,7 +522,7 @@ namespace GLDotNet
 				if (_ProgramUniform1uiv == null) {
 					this._ProgramUniform1uiv = (GLNative.ProgramUniform1uiv)LoadExtensionFunction<GLNative.ProgramUniform1uiv> ();
 				}
-				this._ProgramUniform1uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
+				this._ProgramUniform1uiv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform1uiv);
 		}
@@ -536,7 +535,7 @@ namespace GLDotNet
 			if (_ProgramUniform2i == null) {
 				this._ProgramUniform2i = (GLNative.ProgramUniform2i)LoadExtensionFunction<GLNative.ProgramUniform2i> ();
 			}
-			this._ProgramUniform2i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1);
+			this._ProgramUniform2i (@program, @location, @v0, @v1);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2i);
 		}
 		/// <summary>
@@ -551,7 +550,7 @@ namespace GLDotNet
 				if (_ProgramUniform2iv == null) {
 					this._ProgramUniform2iv = (GLNative.ProgramUniform2iv)LoadExtensionFunction<GLNative.ProgramUniform2iv> ();
 				}
-				this._ProgramUniform2iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
+				this._ProgramUniform2iv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2iv);
 		}
@@ -564,7 +563,7 @@ namespace GLDotNet
 			if (_ProgramUniform2f == null) {
 				this._ProgramUniform2f = (GLNative.ProgramUniform2f)LoadExtensionFunction<GLNative.ProgramUniform2f> ();
 			}
-			this._ProgramUniform2f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1);
+			this._ProgramUniform2f (@program, @location, @v0, @v1);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2f);
 		}
 		/// <summary>
@@ -577,7 +576,7 @@ namespace GLDotNet
 				if (_ProgramUniform2fv == null) {
 					this._ProgramUniform2fv = (GLNative.ProgramUniform2fv)LoadExtensionFunction<GLNative.ProgramUniform2fv> ();
 				}
-				this._ProgramUniform2fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
+				this._ProgramUniform2fv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2fv);
 		}
@@ -590,7 +589,7 @@ namespace GLDotNet
 			if (_ProgramUniform2d == null) {
 				this._ProgramUniform2d = (GLNative.ProgramUniform2d)LoadExtensionFunction<GLNative.ProgramUniform2d> ();
 			}
-			this._ProgramUniform2d ((UInt32)@program, (Int32)@location, (Double)@v0, (Double)@v1);
+			this._ProgramUniform2d (@program, @location, @v0, @v1);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2d);
 		}
 		/// <summary>
@@ -603,7 +602,7 @@ namespace GLDotNet
 				if (_ProgramUniform2dv == null) {
 					this._ProgramUniform2dv = (GLNative.ProgramUniform2dv)LoadExtensionFunction<GLNative.ProgramUniform2dv> ();
 				}
-				this._ProgramUniform2dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
+				this._ProgramUniform2dv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2dv);
 		}
@@ -616,7 +615,7 @@ namespace GLDotNet
 			if (_ProgramUniform2ui == null) {
 				this._ProgramUniform2ui = (GLNative.ProgramUniform2ui)LoadExtensionFunction<GLNative.ProgramUniform2ui> ();
 			}
-			this._ProgramUniform2ui ((UInt32)@program, (Int32)@location, (UInt32)@v0, (UInt32)@v1);
+			this._ProgramUniform2ui (@program, @location, @v0, @v1);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2ui);
 		}
 		/// <summary>
@@ -629,7 +628,7 @@ namespace GLDotNet
 				if (_ProgramUniform2uiv == null) {
 					this._ProgramUniform2uiv = (GLNative.ProgramUniform2uiv)LoadExtensionFunction<GLNative.ProgramUniform2uiv> ();
 				}
-				this._ProgramUniform2uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
+				this._ProgramUniform2uiv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform2uiv);
 		}
@@ -642,7 +641,7 @@ namespace GLDotNet
 			if (_ProgramUniform3i == null) {
 				this._ProgramUniform3i = (GLNative.ProgramUniform3i)LoadExtensionFunction<GLNative.ProgramUniform3i> ();
 			}
-			this._ProgramUniform3i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1, (Int32)@v2);
+			this._ProgramUniform3i (@program, @location, @v0, @v1, @v2);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3i);
 		}
 		/// <summary>
@@ -655,7 +654,7 @@ namespace GLDotNet
 				if (_ProgramUniform3iv == null) {
 					this._ProgramUniform3iv = (GLNative.ProgramUniform3iv)LoadExtensionFunction<GLNative.ProgramUniform3iv> ();
 				}
-				this._ProgramUniform3iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
+				this._ProgramUniform3iv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3iv);
 		}
@@ -668,7 +667,7 @@ namespace GLDotNet
 			if (_ProgramUniform3f == null) {
 				this._ProgramUniform3f = (GLNative.ProgramUniform3f)LoadExtensionFunction<GLNative.ProgramUniform3f> ();
 			}
-			this._ProgramUniform3f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1, (Single)@v2);
+			this._ProgramUniform3f (@program, @location, @v0, @v1, @v2);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3f);
 		}
 		/// <summary>
@@ -681,7 +680,7 @@ namespace GLDotNet
 				if (_ProgramUniform3fv == null) {
 					this._ProgramUniform3fv = (GLNative.ProgramUniform3fv)LoadExtensionFunction<GLNative.ProgramUniform3fv> ();
 				}
-				this._ProgramUniform3fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
+				this._ProgramUniform3fv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3fv);
 		}
@@ -694,7 +693,7 @@ namespace GLDotNet
 			if (_ProgramUniform3d == null) {
 				this._ProgramUniform3d = (GLNative.ProgramUniform3d)LoadExtensionFunction<GLNative.ProgramUniform3d> ();
 			}
-			this._ProgramUniform3d ((UInt32)@program, (Int32)@location, (Double)@v0, (Double)@v1, (Double)@v2);
+			this._ProgramUniform3d (@program, @location, @v0, @v1, @v2);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3d);
 		}
 		/// <summary>
@@ -707,7 +706,7 @@ namespace GLDotNet
 				if (_ProgramUniform3dv == null) {
 					this._ProgramUniform3dv = (GLNative.ProgramUniform3dv)LoadExtensionFunction<GLNative.ProgramUniform3dv> ();
 				}
-				this._ProgramUniform3dv ((UInt32)@program, (Int32)@location, (Int32)@count, (Double *)p_value);
+				this._ProgramUniform3dv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3dv);
 		}
@@ -720,7 +719,7 @@ namespace GLDotNet
 			if (_ProgramUniform3ui == null) {
 				this._ProgramUniform3ui = (GLNative.ProgramUniform3ui)LoadExtensionFunction<GLNative.ProgramUniform3ui> ();
 			}
-			this._ProgramUniform3ui ((UInt32)@program, (Int32)@location, (UInt32)@v0, (UInt32)@v1, (UInt32)@v2);
+			this._ProgramUniform3ui (@program, @location, @v0, @v1, @v2);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3ui);
 		}
 		/// <summary>
@@ -733,7 +732,7 @@ namespace GLDotNet
 				if (_ProgramUniform3uiv == null) {
 					this._ProgramUniform3uiv = (GLNative.ProgramUniform3uiv)LoadExtensionFunction<GLNative.ProgramUniform3uiv> ();
 				}
-				this._ProgramUniform3uiv ((UInt32)@program, (Int32)@location, (Int32)@count, (UInt32 *)p_value);
+				this._ProgramUniform3uiv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform3uiv);
 		}
@@ -746,7 +745,7 @@ namespace GLDotNet
 			if (_ProgramUniform4i == null) {
 				this._ProgramUniform4i = (GLNative.ProgramUniform4i)LoadExtensionFunction<GLNative.ProgramUniform4i> ();
 			}
-			this._ProgramUniform4i ((UInt32)@program, (Int32)@location, (Int32)@v0, (Int32)@v1, (Int32)@v2, (Int32)@v3);
+			this._ProgramUniform4i (@program, @location, @v0, @v1, @v2, @v3);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4i);
 		}
 		/// <summary>
@@ -759,7 +758,7 @@ namespace GLDotNet
 				if (_ProgramUniform4iv == null) {
 					this._ProgramUniform4iv = (GLNative.ProgramUniform4iv)LoadExtensionFunction<GLNative.ProgramUniform4iv> ();
 				}
-				this._ProgramUniform4iv ((UInt32)@program, (Int32)@location, (Int32)@count, (Int32 *)p_value);
+				this._ProgramUniform4iv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4iv);
 		}
@@ -772,7 +771,7 @@ namespace GLDotNet
 			if (_ProgramUniform4f == null) {
 				this._ProgramUniform4f = (GLNative.ProgramUniform4f)LoadExtensionFunction<GLNative.ProgramUniform4f> ();
 			}
-			this._ProgramUniform4f ((UInt32)@program, (Int32)@location, (Single)@v0, (Single)@v1, (Single)@v2, (Single)@v3);
+			this._ProgramUniform4f (@program, @location, @v0, @v1, @v2, @v3);
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4f);
 		}
 		/// <summary>
@@ -785,7 +784,7 @@ namespace GLDotNet
 				if (_ProgramUniform4fv == null) {
 					this._ProgramUniform4fv = (GLNative.ProgramUniform4fv)LoadExtensionFunction<GLNative.ProgramUniform4fv> ();
 				}
-				this._ProgramUniform4fv ((UInt32)@program, (Int32)@location, (Int32)@count, (Single *)p_value);
+				this._ProgramUniform4fv (@program, @location, @count, p_value);
 			}
 			this.AfterNativeFunctionCall (GLNativeFunctions.ProgramUniform4fv);
 		}
