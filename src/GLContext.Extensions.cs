@@ -213,7 +213,7 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseInstance);
             // Pinning requires T to be blittable; GCHandle.Alloc throws ArgumentException
             // otherwise, before any native work happens.
-            GCHandle indices_ptr = GCHandle.Alloc(indices, GCHandleType.Pinned);
+            GCHandle pinned_indices = GCHandle.Alloc(indices, GCHandleType.Pinned);
             // The pin is released in finally, so it is freed even when loading the entry point or
             // the native draw throws; the after-hook then does not run.
             try
@@ -222,9 +222,9 @@ namespace GLDotNet
                 {
                     _DrawElementsInstancedBaseInstance = (GLNative.DrawElementsInstancedBaseInstance)LoadExtensionFunction<GLNative.DrawElementsInstancedBaseInstance>();
                 }
-                _DrawElementsInstancedBaseInstance(mode, count, type, indices_ptr.AddrOfPinnedObject(), instancecount, baseinstance);
+                _DrawElementsInstancedBaseInstance(mode, count, type, pinned_indices.AddrOfPinnedObject(), instancecount, baseinstance);
             }
-            finally { indices_ptr.Free(); }
+            finally { pinned_indices.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseInstance);
         }
 
@@ -262,16 +262,16 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseVertexBaseInstance);
             // Pinning requires T to be blittable; the pin is held only for the duration of the
             // native draw.
-            GCHandle indices_ptr = GCHandle.Alloc(indices, GCHandleType.Pinned);
+            GCHandle pinned_indices = GCHandle.Alloc(indices, GCHandleType.Pinned);
             try
             {
                 if (_DrawElementsInstancedBaseVertexBaseInstance == null)
                 {
                     _DrawElementsInstancedBaseVertexBaseInstance = (GLNative.DrawElementsInstancedBaseVertexBaseInstance)LoadExtensionFunction<GLNative.DrawElementsInstancedBaseVertexBaseInstance>();
                 }
-                _DrawElementsInstancedBaseVertexBaseInstance(mode, count, type, indices_ptr.AddrOfPinnedObject(), instancecount, basevertex, baseinstance);
+                _DrawElementsInstancedBaseVertexBaseInstance(mode, count, type, pinned_indices.AddrOfPinnedObject(), instancecount, basevertex, baseinstance);
             }
-            finally { indices_ptr.Free(); }
+            finally { pinned_indices.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.DrawElementsInstancedBaseVertexBaseInstance);
         }
 
@@ -693,16 +693,16 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.ClearBufferData);
             // data supplies the single clear value in the given format and type; it is pinned only
             // for the call.
-            GCHandle data_ptr = GCHandle.Alloc(data, GCHandleType.Pinned);
+            GCHandle pinned_data = GCHandle.Alloc(data, GCHandleType.Pinned);
             try
             {
                 if (_ClearBufferData == null)
                 {
                     _ClearBufferData = (GLNative.ClearBufferData)LoadExtensionFunction<GLNative.ClearBufferData>();
                 }
-                _ClearBufferData(target, internalformat, format, type, data_ptr.AddrOfPinnedObject());
+                _ClearBufferData(target, internalformat, format, type, pinned_data.AddrOfPinnedObject());
             }
-            finally { data_ptr.Free(); }
+            finally { pinned_data.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.ClearBufferData);
         }
 
@@ -718,16 +718,16 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.ClearBufferSubData);
             // offset and size are byte values in the bound buffer; data supplies the clear value
             // and is pinned only for the call.
-            GCHandle data_ptr = GCHandle.Alloc(data, GCHandleType.Pinned);
+            GCHandle pinned_data = GCHandle.Alloc(data, GCHandleType.Pinned);
             try
             {
                 if (_ClearBufferSubData == null)
                 {
                     _ClearBufferSubData = (GLNative.ClearBufferSubData)LoadExtensionFunction<GLNative.ClearBufferSubData>();
                 }
-                _ClearBufferSubData(target, internalformat, offset, size, format, type, data_ptr.AddrOfPinnedObject());
+                _ClearBufferSubData(target, internalformat, offset, size, format, type, pinned_data.AddrOfPinnedObject());
             }
-            finally { data_ptr.Free(); }
+            finally { pinned_data.Free(); }
             AfterNativeFunctionCall(GLNativeFunctions.ClearBufferSubData);
         }
 

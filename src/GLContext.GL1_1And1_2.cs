@@ -199,9 +199,9 @@ namespace GLDotNet
         {
             BeforeNativeFunctionCall(GLNativeFunctions.DeleteTextures);
             // The pointer is valid only inside this block, so the native call must stay within it.
-            fixed (UInt32* textures_2 = textures)
+            fixed (UInt32* textures_ptr = textures)
             {
-                GLNative.DeleteTextures(n, textures_2);
+                GLNative.DeleteTextures(n, textures_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.DeleteTextures);
         }
@@ -215,9 +215,9 @@ namespace GLDotNet
         public unsafe void DeleteTextures(Int32 n, ref UInt32 textures)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.DeleteTextures);
-            fixed (UInt32* textures_1 = &textures)
+            fixed (UInt32* textures_ptr = &textures)
             {
-                GLNative.DeleteTextures(n, textures_1);
+                GLNative.DeleteTextures(n, textures_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.DeleteTextures);
         }
@@ -229,9 +229,9 @@ namespace GLDotNet
         public unsafe void GenTextures(Int32 n, [Out] UInt32[] textures)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GenTextures);
-            fixed (UInt32* textures_2 = textures)
+            fixed (UInt32* textures_ptr = textures)
             {
-                GLNative.GenTextures(n, textures_2);
+                GLNative.GenTextures(n, textures_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.GenTextures);
         }
@@ -244,9 +244,9 @@ namespace GLDotNet
         public unsafe void GenTextures(Int32 n, [In][Out] ref UInt32 textures)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GenTextures);
-            fixed (UInt32* textures_1 = &textures)
+            fixed (UInt32* textures_ptr = &textures)
             {
-                GLNative.GenTextures(n, textures_1);
+                GLNative.GenTextures(n, textures_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.GenTextures);
         }
@@ -422,11 +422,11 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.AreTexturesResident);
             // Declared outside the fixed blocks so the value survives after they end.
             bool retValue;
-            fixed (UInt32* textures2 = textures)
+            fixed (UInt32* textures_ptr = textures)
             {
-                fixed (bool* residences2 = residences)
+                fixed (bool* residences_ptr = residences)
                 {
-                    retValue = GLNative.AreTexturesResident(n, textures2, residences2);
+                    retValue = GLNative.AreTexturesResident(n, textures_ptr, residences_ptr);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.AreTexturesResident);
@@ -444,11 +444,11 @@ namespace GLDotNet
         {
             BeforeNativeFunctionCall(GLNativeFunctions.AreTexturesResident);
             bool retValue;
-            fixed (UInt32* textures1 = &textures)
+            fixed (UInt32* textures_ptr = &textures)
             {
-                fixed (bool* residences1 = &residences)
+                fixed (bool* residences_ptr = &residences)
                 {
-                    retValue = GLNative.AreTexturesResident(n, textures1, residences1);
+                    retValue = GLNative.AreTexturesResident(n, textures_ptr, residences_ptr);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.AreTexturesResident);
@@ -464,11 +464,11 @@ namespace GLDotNet
             Single[] priorities)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.PrioritizeTextures);
-            fixed (UInt32* textures2 = textures)
+            fixed (UInt32* textures_ptr = textures)
             {
-                fixed (Single* priorities2 = priorities)
+                fixed (Single* priorities_ptr = priorities)
                 {
-                    GLNative.PrioritizeTextures(n, textures2, priorities2);
+                    GLNative.PrioritizeTextures(n, textures_ptr, priorities_ptr);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.PrioritizeTextures);
@@ -480,11 +480,11 @@ namespace GLDotNet
             ref Single priorities)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.PrioritizeTextures);
-            fixed (UInt32* textures1 = &textures)
+            fixed (UInt32* textures_ptr = &textures)
             {
-                fixed (Single* priorities1 = &priorities)
+                fixed (Single* priorities_ptr = &priorities)
                 {
-                    GLNative.PrioritizeTextures(n, textures1, priorities1);
+                    GLNative.PrioritizeTextures(n, textures_ptr, priorities_ptr);
                 }
             }
             AfterNativeFunctionCall(GLNativeFunctions.PrioritizeTextures);
@@ -508,9 +508,9 @@ namespace GLDotNet
         public unsafe void Index(ref Byte c)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.Indexubv);
-            fixed (Byte* c1 = &c)
+            fixed (Byte* c_ptr = &c)
             {
-                GLNative.Indexubv(c1);
+                GLNative.Indexubv(c_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.Indexubv);
         }
@@ -851,14 +851,14 @@ namespace GLDotNet
             BeforeNativeFunctionCall(GLNativeFunctions.ColorTableParameterfv);
             // The extension is loaded inside the fixed block, so the array stays pinned across
             // both the load and the call.
-            fixed (Single* params1 = @params)
+            fixed (Single* params_ptr = @params)
             {
                 if (_ColorTableParameterfv == null)
                 {
                     _ColorTableParameterfv =
                         ((GLNative.ColorTableParameterfv)(LoadExtensionFunction<GLNative.ColorTableParameterfv>()));
                 }
-                _ColorTableParameterfv((uint)target, (uint)pname, params1);
+                _ColorTableParameterfv((uint)target, (uint)pname, params_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.ColorTableParameterfv);
         }
@@ -868,14 +868,14 @@ namespace GLDotNet
             Int32[] @params)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.ColorTableParameteriv);
-            fixed (Int32* params1 = @params)
+            fixed (Int32* params_ptr = @params)
             {
                 if (_ColorTableParameteriv == null)
                 {
                     _ColorTableParameteriv =
                         ((GLNative.ColorTableParameteriv)(LoadExtensionFunction<GLNative.ColorTableParameteriv>()));
                 }
-                _ColorTableParameteriv((uint)target, (uint)pname, params1);
+                _ColorTableParameteriv((uint)target, (uint)pname, params_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.ColorTableParameteriv);
         }
@@ -953,14 +953,14 @@ namespace GLDotNet
             [Out] Single[] @params)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GetColorTableParameterfv);
-            fixed (Single* params1 = @params)
+            fixed (Single* params_ptr = @params)
             {
                 if (_GetColorTableParameterfv == null)
                 {
                     _GetColorTableParameterfv =
                     ((GLNative.GetColorTableParameterfv)(LoadExtensionFunction<GLNative.GetColorTableParameterfv>()));
                 }
-                _GetColorTableParameterfv((uint)target, (uint)pname, params1);
+                _GetColorTableParameterfv((uint)target, (uint)pname, params_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.GetColorTableParameterfv);
         }
@@ -974,14 +974,14 @@ namespace GLDotNet
             [Out] Int32[] @params)
         {
             BeforeNativeFunctionCall(GLNativeFunctions.GetColorTableParameteriv);
-            fixed (Int32* params1 = @params)
+            fixed (Int32* params_ptr = @params)
             {
                 if (_GetColorTableParameteriv == null)
                 {
                     _GetColorTableParameteriv =
                         ((GLNative.GetColorTableParameteriv)(LoadExtensionFunction<GLNative.GetColorTableParameteriv>()));
                 }
-                _GetColorTableParameteriv((uint)target, (uint)pname, params1);
+                _GetColorTableParameteriv((uint)target, (uint)pname, params_ptr);
             }
             AfterNativeFunctionCall(GLNativeFunctions.GetColorTableParameteriv);
         }
