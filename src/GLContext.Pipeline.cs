@@ -1,10 +1,7 @@
 namespace GLDotNet
 {
     using System;
-    using System.Runtime.ConstrainedExecution;
     using System.Runtime.InteropServices;
-    using System.Security;
-    using System.Security.Permissions;
     using System.Text;
 
     public sealed partial class GLContext : DisposableObject
