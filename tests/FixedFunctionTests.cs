@@ -5,7 +5,8 @@ using Xunit;
 namespace GLDotNet.Tests
 {
 	/// <summary>
-	/// Jobs 9 to 13, on a compatibility context.
+	/// The GL 1.x calls: immediate mode, fixed-function state, client arrays, textures and imaging, on a
+	/// compatibility context.
 	/// </summary>
 	public unsafe class FixedFunctionTests
 	{

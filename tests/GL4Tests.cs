@@ -6,7 +6,8 @@ using Xunit;
 namespace GLDotNet.Tests
 {
 	/// <summary>
-	/// Jobs 16 to 20, on a 4.3 core context but for the client-side indices of job 18.
+	/// The GL 4.x calls, on a 4.3 core context but for the base-instance draws, whose indices are
+	/// client-side.
 	/// </summary>
 	public unsafe class GL4Tests
 	{
