@@ -234,14 +234,14 @@ namespace GLDotNet
 					// A GCHandle is used because fixed cannot take an array of a generic T. Pinned
 					// allocation throws ArgumentException for a T that contains references, so T
 					// must be blittable in practice.
-					System.Runtime.InteropServices.GCHandle l_binary = System.Runtime.InteropServices.GCHandle.Alloc (@binary, GCHandleType.Pinned);
+					System.Runtime.InteropServices.GCHandle pinned_binary = System.Runtime.InteropServices.GCHandle.Alloc (@binary, GCHandleType.Pinned);
 					try {
 						if (_GetProgramBinary == null) {
 							this._GetProgramBinary = (GLNative.GetProgramBinary)LoadExtensionFunction<GLNative.GetProgramBinary> ();
 						}
-						this._GetProgramBinary (@program, @bufSize, p_length, p_binaryFormat, l_binary.AddrOfPinnedObject ());
+						this._GetProgramBinary (@program, @bufSize, p_length, p_binaryFormat, pinned_binary.AddrOfPinnedObject ());
 					} finally {
-						l_binary.Free ();
+						pinned_binary.Free ();
 					}
 				}
 			}
